@@ -9,7 +9,7 @@ namespace PelveLix.Services;
 
 public sealed class NativeApiClient
 {
-    public const string ApiUrl = "https://www.fenveria.example/native_api.php";
+    public static readonly string ApiUrl = Environment.GetEnvironmentVariable("FENVERIA_API_URL") is { Length: > 0 } url ? url : "https://www.fenveria.example/native_api.php";
     public const string DefaultCover = "ms-appx:///Assets/BrandIcon.png";
     private static readonly Uri SiteRoot = new(new Uri(ApiUrl), "./");
 
