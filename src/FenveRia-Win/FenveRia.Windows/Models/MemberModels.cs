@@ -1,3 +1,6 @@
+using System.Text.Json;
+using System.Text.Json.Serialization;
+
 namespace PelveLix.Models;
 
 public sealed class Member
@@ -18,6 +21,20 @@ public sealed class ListenerPreferences
     public string ReduceMotion { get; init; } = "0";
     public string Language { get; init; } = "th";
     public string AudioQuality { get; init; } = "auto";
+
+    /// <summary>The site's other preferences (library.path, cache.minutes, ...), read by GetString and GetInt.</summary>
+    [JsonExtensionData] public Dictionary<string, JsonElement>? Other { get; init; }
+
+    public string GetString(string key, string fallback)
+        => Other?.GetValueOrDefault(key) is { ValueKind: JsonValueKind.String } value && value.GetString() is { Length: > 0 } text ? text : fallback;
+
+    public int GetInt(string key, int fallback, int minimum = int.MinValue, int maximum = int.MaxValue)
+    {
+        var value = Other?.GetValueOrDefault(key);
+        var found = value?.ValueKind == JsonValueKind.Number ? value.Value.TryGetInt32(out var number)
+            : int.TryParse(value?.ValueKind == JsonValueKind.String ? value.Value.GetString() : null, out number);
+        return Math.Clamp(found ? number : fallback, minimum, maximum);
+    }
 }
 
 public sealed class ProfileStats
