@@ -187,7 +187,8 @@ public sealed class RealtimeService : IDisposable
         {
             await RefreshConnectAsync(token);
             if (Jam is { Active: true, IsHost: true } && Snapshot() is { } state) await SendJamQueueStateAsync(state, token);
-            else await RefreshJamAsync(token);
+            else if (await RefreshJamAsync(token) is { Active: true, IsHost: false, PlaybackState: { Song: not null } playback })
+                await _player.SynchronizeSnapshotAsync(playback, syncVolume: true);
         }
         catch (Exception ex) when (ex is HttpRequestException or InvalidOperationException or InvalidDataException or JsonException
             || ex is OperationCanceledException && !token.IsCancellationRequested) { }
@@ -202,10 +203,7 @@ public sealed class RealtimeService : IDisposable
     private async Task<JamStatus> JamAsync(string action, object body, CancellationToken token)
     {
         var status = await _api.PostSiteAsync<JamStatus>("jam_api.php?action=" + action, body, token);
-        Jam = status.Ok ? status : throw Failed(status.Message);
-        if (status is { Active: true, IsHost: false, PlaybackState.Song: not null })
-            await _player.SynchronizeSnapshotAsync(status.PlaybackState, syncVolume: true);
-        return status;
+        return Jam = status.Ok ? status : throw Failed(status.Message);
     }
 
     private static InvalidOperationException Failed(string message) => new(message.Length > 0 ? message : "Vellemex ตอบกลับไม่สำเร็จ");
