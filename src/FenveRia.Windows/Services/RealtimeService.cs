@@ -128,11 +128,7 @@ public sealed class RealtimeService : IDisposable
         => JamAsync("join", new { code = JamCode(code) ?? throw new ArgumentException("รหัส Jam ไม่ถูกต้อง") }, token);
 
     /// <summary>The host ends the jam; a guest leaves it.</summary>
-    public async Task LeaveJamAsync(CancellationToken token = default)
-    {
-        await JamAsync("leave", new { }, token);
-        Jam = new();
-    }
+    public Task<JamStatus> LeaveJamAsync(CancellationToken token = default) => JamAsync("leave", new { }, token);
 
     public Task<JamStatus> KickJamParticipantAsync(int participantId, CancellationToken token = default)
         => JamAsync("kick", new { user_id = participantId }, token);
@@ -190,8 +186,9 @@ public sealed class RealtimeService : IDisposable
             else if (await RefreshJamAsync(token) is { Active: true, IsHost: false, PlaybackState: { Song: not null } playback })
                 await _player.SynchronizeSnapshotAsync(playback, syncVolume: true);
         }
-        catch (Exception ex) when (ex is HttpRequestException or InvalidOperationException or InvalidDataException or JsonException
-            || ex is OperationCanceledException && !token.IsCancellationRequested) { }
+        // The site unreachable or refusing, or the polling stopped: the next round tries again.
+        catch (Exception ex) when (ex is HttpRequestException or InvalidOperationException or InvalidDataException or JsonException or OperationCanceledException) { }
+        catch (Exception ex) { App.LogCrash("RealtimeService.Poll", ex); }
     }
 
     private async Task<ConnectStatus> ConnectAsync(string action, object body, CancellationToken token)
