@@ -155,7 +155,7 @@ public sealed partial class MainPage : Page
             lyrics.Visibility = lyrics.Text.Length > 0 ? Visibility.Visible : Visibility.Collapsed;
             status.Visibility = Visibility.Collapsed;
         }
-        async Task BeginLoadAsync(PelveLix.Models.SongInfo? song)
+        async Task BeginLoadAsync(PelveLix.Models.Song? song)
         {
             if (closed || song == null) return;
             if (!ViewModel.IsAuthenticated)
@@ -175,10 +175,9 @@ public sealed partial class MainPage : Page
             var currentRequest = request;
             var ended = System.Threading.CancellationTokenSource.CreateLinkedTokenSource(
                 request.Token, ViewModel.Player.PlaybackLifetimeToken);
-            nowTitle.Text = song.Name;
-            nowArtist.Text = song.ArtistName;
-            nowCover.ImageSource = ImageSourceExtensions.CreateFromUri(song.ImgUrl)
-                ?? ViewModel.DefaultCover;
+            nowTitle.Text = song.Title;
+            nowArtist.Text = song.Artist;
+            nowCover.ImageSource = (ImageSource)new PelveLix.Converters.ArtworkImageConverter().Convert(song.Cover, typeof(ImageSource), null!, "");
             loading.IsActive = true;
             loading.Visibility = Visibility.Visible;
             retry.Visibility = Visibility.Collapsed;
@@ -188,21 +187,21 @@ public sealed partial class MainPage : Page
             status.Visibility = Visibility.Visible;
             try
             {
-                var result = await ViewModel.Lyrics.LoadAsync(
-                    song, ended.Token);
+                var result = await App.Api.LyricsAsync(
+                    song.Id, ended.Token);
                 if (closed || generation != currentGeneration) return;
                 loading.IsActive = false;
                 loading.Visibility = Visibility.Collapsed;
                 retry.Visibility = Visibility.Collapsed;
                 source.Visibility = Visibility.Collapsed;
-                if (result.HasLyrics)
+                if (result.Available && !result.Disabled && result.Text.Length > 0)
                 {
-                    lyrics.Text = result.Lyrics!;
-                    source.Text = result.SourceName == "ข้อมูลจากไฟล์ MP3"
+                    lyrics.Text = result.Text;
+                    source.Text = result.Source == "ข้อมูลจากไฟล์ MP3"
                         ? "เนื้อเพลงจากไฟล์ MP3 · เนื้อเพลงนี้ยังไม่มีข้อมูลเวลา"
-                        : result.Synced
-                            ? $"มีข้อมูลเวลา · {result.SourceName}"
-                            : $"เวลาโดยประมาณ · {result.SourceName}";
+                        : result.Format == "lrc"
+                            ? $"มีข้อมูลเวลา · {result.Source}"
+                            : $"เวลาโดยประมาณ · {result.Source}";
                     source.Visibility = Visibility.Visible;
                     lyrics.Visibility = Visibility.Visible;
                     status.Visibility = Visibility.Collapsed;

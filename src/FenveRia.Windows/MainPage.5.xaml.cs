@@ -27,7 +27,7 @@ public sealed partial class MainPage : Page
         foreach (var device in ConnectedDevicesView.ItemsSource as Models.ConnectDevice[] ?? [])
         {
             var row = new Grid { ColumnDefinitions = { new ColumnDefinition { Width = new Microsoft.UI.Xaml.GridLength(1, Microsoft.UI.Xaml.GridUnitType.Star) }, new ColumnDefinition { Width = Microsoft.UI.Xaml.GridLength.Auto } } };
-            row.Children.Add(new TextBlock { Text = $"{device.Name} ({device.IpAddress})", VerticalAlignment = VerticalAlignment.Center, TextTrimming = TextTrimming.CharacterEllipsis });
+            row.Children.Add(new TextBlock { Text = $"{device.Name} ({device.Type})", VerticalAlignment = VerticalAlignment.Center, TextTrimming = TextTrimming.CharacterEllipsis });
             var btn = new Button { Content = "ย้าย", Style = new Style(typeof(Button)) { Setters = { new Setter(Button.PaddingProperty, new Thickness(8, 4, 8, 4)), new Setter(Button.FontSizeProperty, 14) } } };
             Grid.SetColumn(btn, 1);
             btn.Click += async (_, _) =>

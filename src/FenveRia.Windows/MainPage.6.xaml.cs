@@ -6,7 +6,6 @@ using System.Net.Http.Json;
 using System.Text.Json;
 using PelveLix.Behaviors;
 using PelveLix.Models;
-using PelveLix.Native;
 using PelveLix.ViewModels;
 using Microsoft.UI;
 using Microsoft.UI.Input;

@@ -92,11 +92,15 @@ namespace PelveLix
         [global::System.CodeDom.Compiler.GeneratedCodeAttribute("Microsoft.UI.Xaml.Markup.Compiler"," 3.0.0.2605")]
         private global::Microsoft.UI.Xaml.Controls.Slider PlayerProgress = null!;
         [global::System.CodeDom.Compiler.GeneratedCodeAttribute("Microsoft.UI.Xaml.Markup.Compiler"," 3.0.0.2605")]
+        private global::Microsoft.UI.Xaml.Controls.Border QueueDrawer = null!;
+        [global::System.CodeDom.Compiler.GeneratedCodeAttribute("Microsoft.UI.Xaml.Markup.Compiler"," 3.0.0.2605")]
         private global::Microsoft.UI.Xaml.Controls.Border SearchDropdown = null!;
         [global::System.CodeDom.Compiler.GeneratedCodeAttribute("Microsoft.UI.Xaml.Markup.Compiler"," 3.0.0.2605")]
         private global::Microsoft.UI.Xaml.Controls.TextBlock SearchDropdownTitle = null!;
         [global::System.CodeDom.Compiler.GeneratedCodeAttribute("Microsoft.UI.Xaml.Markup.Compiler"," 3.0.0.2605")]
         private global::Microsoft.UI.Xaml.Controls.TextBlock SearchDropdownHint = null!;
+        [global::System.CodeDom.Compiler.GeneratedCodeAttribute("Microsoft.UI.Xaml.Markup.Compiler"," 3.0.0.2605")]
+        private global::Microsoft.UI.Xaml.Controls.Grid ExpandedPlayer = null!;
         [global::System.CodeDom.Compiler.GeneratedCodeAttribute("Microsoft.UI.Xaml.Markup.Compiler"," 3.0.0.2605")]
         private bool _contentLoaded;
 

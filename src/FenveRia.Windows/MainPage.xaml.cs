@@ -73,18 +73,18 @@ public sealed partial class MainPage : Page
 
     private async void MainPage_Loaded(object sender, RoutedEventArgs e)
     {
-        PelveLix.Services.FilePageCache.SetUser(ViewModel.IsLoggedIn ? ViewModel.User?.PublicId : null);
-        _artworkColors.ColorsChanged += (_, _) => DispatcherQueue.TryEnqueue(RenderPlayer);
-        await ViewModel.RestoreSessionAsync();
-        PelveLix.Services.FilePageCache.SetUser(ViewModel.IsLoggedIn ? ViewModel.User?.PublicId : null);
+        PelveLix.Services.FilePageCache.SetUser(ViewModel.IsAuthenticated ? ViewModel.Member?.Username : null);
+        _artworkColors.ColorsChanged += (_, _) => DispatcherQueue.TryEnqueue(() => _ = UpdatePlayerArtworkAsync());
+        await ViewModel.LoadAsync();
+        PelveLix.Services.FilePageCache.SetUser(ViewModel.IsAuthenticated ? ViewModel.Member?.Username : null);
         AlbumDownloads.LibraryRoot = ViewModel.Preferences.GetString("library.path", PelveLix.Services.AlbumDownloadManager.DefaultLibraryPath());
         AlbumDownloads.RetentionMinutes = Math.Clamp(ViewModel.Preferences.GetInt("cache.minutes", 1), 1, 24 * 60);
         AlbumDownloads.MaxBytes = ViewModel.Preferences.GetInt("cache.maxMb", 2048, 256, 1_048_576) * 1_048_576L;
         AlbumDownloads.Purge();
-        await _updates.CheckForNewerEventAsync();
+        try { await _updates.CheckAsync(); } catch (Exception ex) { App.LogCrash("Updates.Check", ex); }
         if (_updates.HasUpdate && (_updates.Latest?.CanMoveToTrash == true || _updates.Latest?.CanDownload == true))
         {
-            _ = CheckForUpdatesAsync();
+            _ = CheckUpdates(false);
         }
     }
 

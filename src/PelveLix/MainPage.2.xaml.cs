@@ -193,7 +193,7 @@ public sealed partial class MainPage : Page
                     };
                     kickButton.Click += async (_, _) =>
                     {
-                        await _realtime.KickParticipantAsync(participant.Id);
+                        await _realtime.KickJamParticipantAsync(participant.Id);
                         dialog?.Hide();
                         OpenJam();
                     };
@@ -236,7 +236,7 @@ public sealed partial class MainPage : Page
                         {
                             ViewModel.Player.RestoreShuffle(jamState.Shuffle);
                             ViewModel.Player.RestoreRepeat(jamState.Repeat);
-                            _ = _realtime.PublishJamPlaybackAsync(jamState);
+                            _ = _realtime.SendJamQueueStateAsync(jamState);
                         }
                         else
                         {
@@ -245,7 +245,7 @@ public sealed partial class MainPage : Page
                                 new
                                 {
                                     index = jamState.Index,
-                                    ids = jamState.TrackIds,
+                                    ids = jamState.Queue.Select(song => song.Id).ToArray(),
                                     shuffle = jamState.Shuffle,
                                     repeat = jamState.Repeat,
                                     emptyMessage = "เพิ่มเพลงในห้อง Jam แล้วฟังไปด้วยกัน",
@@ -301,7 +301,7 @@ public sealed partial class MainPage : Page
                 if (jam.IsHost)
                 {
                     dialog?.Hide();
-                    SelectMusicFilesButton_Click(clickSender, clickArgs);
+                    NavSearch_Click(clickSender, clickArgs);
                     return;
                 }
                 JamStatus? status = await _realtime.SendJamCommandAsync("add");
@@ -347,10 +347,10 @@ public sealed partial class MainPage : Page
                 };
                 saveSettings.Click += async (_, _) =>
                 {
-                    await _realtime.UpdateJamSettingsAsync(new JamSettingsRequest(
+                    await _realtime.SaveJamSettingsAsync(
                         controls.IsOn,
                         volume.IsOn,
-                        autoInvite.IsOn));
+                        autoInvite.IsOn);
                     dialog?.Hide();
                     OpenJam();
                 };

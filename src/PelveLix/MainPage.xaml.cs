@@ -155,7 +155,7 @@ public sealed partial class MainPage : Page
         };
         if (await dialog.ShowAsync() == ContentDialogResult.Primary)
         {
-            await ViewModel.DeleteCurrentPlaylistAsync();
+            if (await ViewModel.DeleteCurrentPlaylistAsync()) PlaylistNavigationButton.IsChecked = true;
         }
     }
     async void CreatePlaylist_Click(object sender, RoutedEventArgs e)
@@ -178,7 +178,7 @@ public sealed partial class MainPage : Page
         if (await dialog.ShowAsync() == ContentDialogResult.Primary && !string.IsNullOrWhiteSpace(input.Text))
         {
             var playlist = await ViewModel.CreatePlaylistAsync(input.Text);
-            if (playlist is not null) await ViewModel.LoadPlaylistAsync(playlist.Id);
+            if (playlist is not null) { await ViewModel.LoadPlaylistAsync(playlist.Id); PlaylistNavigationButton.IsChecked = true; }
         }
     }
 }

@@ -1,7 +1,6 @@
 using PelveLix.Models;
 using PelveLix.Services;
 using PelveLix.ViewModels;
-using PelveLix.Views;
 using Microsoft.UI.Xaml;
 using Microsoft.UI.Xaml.Controls;
 using Microsoft.UI.Xaml.Input;
@@ -175,25 +174,15 @@ namespace PelveLix
         private async void CollectionShuffle_Click(object sender, RoutedEventArgs e) { if (ViewModel.CollectionSongs.Count == 0) return; var songs = ViewModel.CollectionSongs.OrderBy(_ => Random.Shared.Next()).ToList(); await PlayOnActiveDeviceAsync(songs[0], songs); }
         private async void ShareCollection_Click(object sender, RoutedEventArgs e) => await ShareContentAsync(ViewModel.CollectionTitle, ViewModel.CollectionSubtitle, ViewModel.CollectionShareUrl, "ShareCollection", "แชร์อัลบั้ม");
         private async void HeroPlay_Click(object sender, RoutedEventArgs e) { if (ViewModel.Popular.Count == 0) return; if (ViewModel.Player.CurrentSong is not null && ViewModel.Popular.Any(song => song.Id == ViewModel.Player.CurrentSong.Id)) await ToggleActiveDeviceAsync(); else await PlayOnActiveDeviceAsync(ViewModel.Popular[0], ViewModel.Popular); }
-        private async void CreatePlaylist_Click(object sender, RoutedEventArgs e)
-        {
-            try
-            {
-                var input = new TextBox { PlaceholderText = "ชื่อ Playlist ใหม่" };
-                var dialog = new ContentDialog { Title = "สร้าง Playlist", Content = input, PrimaryButtonText = "สร้าง", CloseButtonText = "ยกเลิก", XamlRoot = XamlRoot };
-                if (await dialog.ShowAsync() == ContentDialogResult.Primary && !string.IsNullOrWhiteSpace(input.Text)) { await ViewModel.CreatePlaylistAsync(input.Text); if (PlaylistNavigationButton is not null) PlaylistNavigationButton.IsChecked = true; }
-            } catch (Exception ex) { ShowInfo("ยังสร้าง Playlist ไม่ได้", ex.Message); }
-        }
-
         private async Task ShowAddToPlaylistDialogAsync(Song song)
         {
-            if (ViewModel.Playlists.Count == 0) await ViewModel.LoadPlaylistsAsync();
+            if (ViewModel.Playlists.Count == 0) await ViewModel.LoadAsync();
             if (ViewModel.Playlists.Count == 0) { ShowInfo("ยังไม่มี Playlist", "สร้าง Playlist ก่อนแล้วค่อยเพิ่มเพลง"); return; }
-            var selector = new ComboBox { ItemsSource = ViewModel.Playlists.Select(playlist => playlist.Name).ToList(), SelectedIndex = 0, HorizontalAlignment = Microsoft.UI.Xaml.HorizontalAlignment.Stretch };
+            var selector = new ComboBox { ItemsSource = ViewModel.Playlists.Select(playlist => playlist.Title).ToList(), SelectedIndex = 0, HorizontalAlignment = Microsoft.UI.Xaml.HorizontalAlignment.Stretch };
             var dialog = new ContentDialog { Title = "เพิ่มเพลงใน Playlist", Content = selector, PrimaryButtonText = "เพิ่ม", CloseButtonText = "ยกเลิก", XamlRoot = XamlRoot };
             if (await dialog.ShowAsync() == ContentDialogResult.Primary && selector.SelectedIndex >= 0 && selector.SelectedIndex < ViewModel.Playlists.Count)
             {
-                var (success, errorMessage) = await ViewModel.AddSongToPlaylistAsync(ViewModel.Playlists[selector.SelectedIndex].Id, song.Id);
+                await ViewModel.AddToPlaylistAsync(ViewModel.Playlists[selector.SelectedIndex], song); var (success, errorMessage) = (!ViewModel.HasError, ViewModel.ErrorMessage);
                 if (success) await RefreshPlaylistCacheAsync(song.Id);
                 else ShowInfo("ยังเพิ่มเพลงไม่สำเร็จ", errorMessage);
             }
@@ -203,37 +192,16 @@ namespace PelveLix
         {
             var normalSongs = ViewModel.CollectionSongs.Where(song => !song.ReleaseLocked).ToList();
             if (normalSongs.Count == 0) { ShowInfo("ไม่มีเพลงที่เพิ่มได้", "เพลงล็อกรอปล่อยจะเพิ่มเข้า Playlist ยัง"); return; }
-            if (ViewModel.Playlists.Count == 0) await ViewModel.LoadPlaylistsAsync();
+            if (ViewModel.Playlists.Count == 0) await ViewModel.LoadAsync();
             if (ViewModel.Playlists.Count == 0) { ShowInfo("ยังไม่มี Playlist", "สร้าง Playlist ก่อนแล้วค่อยเพิ่มทั้งอัลบั้ม"); return; }
-            var selector = new ComboBox { ItemsSource = ViewModel.Playlists.Select(playlist => playlist.Name).ToList(), SelectedIndex = 0, HorizontalAlignment = Microsoft.UI.Xaml.HorizontalAlignment.Stretch };
+            var selector = new ComboBox { ItemsSource = ViewModel.Playlists.Select(playlist => playlist.Title).ToList(), SelectedIndex = 0, HorizontalAlignment = Microsoft.UI.Xaml.HorizontalAlignment.Stretch };
             var dialog = new ContentDialog { Title = "เพิ่มทั้งอัลบั้มใน Playlist", Content = selector, PrimaryButtonText = "เพิ่ม", CloseButtonText = "ยกเลิก", XamlRoot = XamlRoot };
             if (await dialog.ShowAsync() == ContentDialogResult.Primary && selector.SelectedIndex >= 0 && selector.SelectedIndex < ViewModel.Playlists.Count)
             {
                 var songIds = normalSongs.Select(song => song.Id).ToList();
-                foreach (var songId in songIds) await ViewModel.AddSongToPlaylistAsync(ViewModel.Playlists[selector.SelectedIndex].Id, songId);
+                foreach (var song in normalSongs) await ViewModel.AddToPlaylistAsync(ViewModel.Playlists[selector.SelectedIndex], song);
                 foreach (var songId in songIds) await RefreshPlaylistCacheAsync(songId);
             }
-        }
-
-        private async void EditPlaylist_Click(object sender, RoutedEventArgs e)
-        {
-            if (ViewModel.CurrentPlaylistId <= 0 || ViewModel.SelectedPlaylist is null) return;
-            var input = new TextBox { Text = ViewModel.SelectedPlaylist.Name, HorizontalAlignment = Microsoft.UI.Xaml.HorizontalAlignment.Stretch };
-            var dialog = new ContentDialog { Title = "แก้ชื่อ Playlist", Content = input, PrimaryButtonText = "บันทึก", CloseButtonText = "ยกเลิก", XamlRoot = XamlRoot };
-            if (await dialog.ShowAsync() == ContentDialogResult.Primary && !string.IsNullOrWhiteSpace(input.Text)) await ViewModel.UpdatePlaylistNameAsync(ViewModel.CurrentPlaylistId, input.Text);
-        }
-
-        private async void DeletePlaylist_Click(object sender, RoutedEventArgs e)
-        {
-            if (ViewModel.CurrentPlaylistId <= 0 || ViewModel.SelectedPlaylist is null) return;
-            var confirm = new ContentDialog { Title = "ลบ Playlist", Content = $"ต้องการลบ {ViewModel.SelectedPlaylist.Name} หรือไม่", PrimaryButtonText = "ลบ", CloseButtonText = "ยกเลิก", XamlRoot = XamlRoot };
-            if (await confirm.ShowAsync() == ContentDialogResult.Primary && await ViewModel.DeletePlaylistAsync(ViewModel.CurrentPlaylistId) && PlaylistNavigationButton is not null) PlaylistNavigationButton.IsChecked = true;
-        }
-
-        private async void ChangePlaylistCover_Click(object sender, RoutedEventArgs e)
-        {
-            if (ViewModel.CurrentPlaylistId <= 0 || ViewModel.SelectedPlaylist is null) return;
-            await SelectAndUploadPhotoAsync(async (bytes, mimeType, fileName) => await ViewModel.ChangePlaylistCoverAsync(ViewModel.CurrentPlaylistId, bytes, mimeType, fileName));
         }
 
         private async void Profile_Click(object sender, RoutedEventArgs e)
@@ -246,7 +214,7 @@ namespace PelveLix
 
         private async void SaveProfile_Click(object sender, RoutedEventArgs e) => await ViewModel.UpdateProfileAsync(ProfileDisplayBox.Text, ProfileEmailBox.Text);
 
-        private async void ChangeAvatar_Click(object sender, RoutedEventArgs e) => await SelectAndUploadPhotoAsync(async (bytes, mimeType, fileName) => await ViewModel.ChangeAvatarAsync(bytes, mimeType, fileName));
+        private void ChangeAvatar_Click(object sender, RoutedEventArgs e) => ChangeAvatarButton_Click(sender, e);
 
         private async void ChangePassword_Click(object sender, RoutedEventArgs e)
         {
@@ -260,7 +228,7 @@ namespace PelveLix
             SyncSettingsControls();
         }
 
-        private async void ManualUpdate_Click(object sender, RoutedEventArgs e) => await CheckForUpdatesAsync(true);
+        private async void ManualUpdate_Click(object sender, RoutedEventArgs e) => await CheckUpdates(true);
 
         private void SettingsSearch_TextChanged(object sender, TextChangedEventArgs e)
         {

@@ -146,7 +146,8 @@ internal sealed partial class NativeApi
             {
                 member.Id, Name = member.DisplayName, member.Avatar, role = member.Id == jam.HostId ? "host" : "guest", is_host = member.Id == jam.HostId
             }),
-            playback_state = jam.State, invite_url = $"{c.Http.Scheme}://{c.Http.Host}/jam.php?code={jam.Code}"
+            playback_state = jam.State, invite_url = $"{c.Http.Scheme}://{c.Http.Host}/jam.php?code={jam.Code}",
+            qr_code_url = $"{c.Http.Scheme}://{c.Http.Host}/media/qr.png" // a blank placeholder of the invite's QR code
         };
     }
 

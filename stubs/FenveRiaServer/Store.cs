@@ -99,6 +99,7 @@ public sealed class Store
         foreach (var album in Albums) Media[$"media/covers/{album.Id}.png"] = (Png(colours[album.Id - 1]), "image/png");
         foreach (var song in Songs) Media[$"media/songs/{song.Id}.mp3"] = (Mp3(), "audio/mpeg");
         Media["media/logo.png"] = (Png(0xFF54A4), "image/png");
+        Media["media/qr.png"] = (Png(0xFFFFFF), "image/png");
         Media["media/avatars/1.png"] = (Png(0x8E6CC9), "image/png");
     }
 

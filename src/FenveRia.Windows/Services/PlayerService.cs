@@ -328,6 +328,14 @@ public sealed partial class PlayerService : ObservableObject, IDisposable
         controls.IsEnabled = false;
     }
 
+    public CancellationToken PlaybackLifetimeToken => _listenCancellation.Token;
+
+    public PlaybackSnapshot CreateSnapshot(PlaybackSnapshot fallback) => CurrentSong is null ? fallback : CreateSnapshot();
+
+    public void RestoreShuffle(bool value) => IsShuffleEnabled = value;
+
+    public void RestoreRepeat(string value) => RepeatMode = value switch { "one" => PlayerRepeatMode.One, "all" => PlayerRepeatMode.All, _ => PlayerRepeatMode.Off };
+
     public PlaybackSnapshot CreateSnapshot() => new()
     {
         Song = CurrentSong,

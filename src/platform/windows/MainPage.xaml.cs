@@ -54,17 +54,4 @@ public sealed partial class MainPage : Page
         if (await dialog.ShowAsync() == ContentDialogResult.Primary && combo.SelectedItem is Playlist target)
             await ViewModel.AddToPlaylistAsync(target, song);
     }
-
-    private async Task ShowMessageAsync(string title, string message)
-    {
-        var dialog = new ContentDialog
-        {
-            XamlRoot = XamlRoot,
-            Title = title,
-            Content = message,
-            CloseButtonText = "ปิด",
-        };
-
-        await dialog.ShowAsync();
-    }
 }

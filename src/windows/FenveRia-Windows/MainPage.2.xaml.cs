@@ -79,7 +79,7 @@ namespace PelveLix
             private readonly Func<Task> _save;
             private readonly Action _refresh;
 
-            public JamQueueEditor(MainPage page, JamStatus jam, PlayerSnapshot state, Func<Task> save, Action refresh)
+            public JamQueueEditor(MainPage page, JamStatus jam, PlaybackSnapshot state, Func<Task> save, Action refresh)
             {
                 _page = page;
                 _jam = jam;
@@ -88,7 +88,7 @@ namespace PelveLix
                 _refresh = refresh;
             }
 
-            public PlayerSnapshot State { get; private set; }
+            public PlaybackSnapshot State { get; private set; }
 
             public async void Move(Song queueSong, int index, int offset)
             {

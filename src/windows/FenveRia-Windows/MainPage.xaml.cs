@@ -33,6 +33,7 @@ namespace PelveLix
             try
             {
                 status = await _realtime.RefreshConnectAsync();
+                ApplyConnectStatus(status);
             }
             catch (Exception ex)
             {
@@ -112,7 +113,7 @@ namespace PelveLix
                     {
                         try
                         {
-                            await _realtime.TransferPlaybackAsync((string)((Button)s).Tag);
+                            await _realtime.TransferAsync((string)((Button)s).Tag);
                             flyout?.Hide();
                         }
                         catch (Exception ex)
@@ -136,7 +137,7 @@ namespace PelveLix
                     {
                         try
                         {
-                            await _realtime.RevokeDeviceAsync((string)((Button)s).Tag);
+                            await _realtime.RemoveDeviceAsync((string)((Button)s).Tag);
                             flyout?.Hide();
                         }
                         catch (Exception ex)
@@ -181,7 +182,7 @@ namespace PelveLix
                 };
                 if (await confirm.ShowAsync() == ContentDialogResult.Primary)
                 {
-                    try { await _realtime.LogoutAsync(); }
+                    try { await _realtime.LogoutDeviceAsync(); }
                     catch (Exception ex) { await ShowMessageAsync("Vellemex Connect", ex.Message); }
                 }
             };
@@ -214,6 +215,7 @@ namespace PelveLix
 
         private async void Jam_Click(object sender, RoutedEventArgs e)
         {
+            if (_realtime.Jam.Active) { OpenJam(); return; }
             try
             {
                 await _realtime.StartJamAsync();
@@ -262,7 +264,7 @@ namespace PelveLix
         {
             if (e.ClickedItem is NotificationItem notification)
             {
-                await _realtime.HandleNotificationAsync(notification);
+                if (!await _realtime.HandleNotificationAsync(notification)) NotificationList_ItemClick(sender, e);
                 Bindings.Update();
             }
         }
@@ -281,7 +283,7 @@ namespace PelveLix
 
         private async void GoogleLogin_Click(object sender, RoutedEventArgs e)
         {
-            var loggedIn = await ViewModel.GoogleLoginAsync(OpenGoogleInSystemBrowserAsync);
+            var loggedIn = await ViewModel.GoogleLoginAsync(OpenGoogleLoginInSystemBrowserAsync);
 
             if (loggedIn)
             {
@@ -468,14 +470,14 @@ namespace PelveLix
 
         private void ViewModel_PropertyChanged(object? sender, System.ComponentModel.PropertyChangedEventArgs e)
         {
-            if (e.PropertyName is nameof(FenveRiaViewModel.CollectionCover)
-                or nameof(FenveRiaViewModel.CurrentPage))
+            if (e.PropertyName is nameof(MainPageViewModel.CollectionCover)
+                or nameof(MainPageViewModel.CurrentPage))
             {
                 DispatcherQueue.TryEnqueue(() => _ = UpdateCollectionArtworkAsync());
             }
 
-            if (e.PropertyName is nameof(FenveRiaViewModel.CollectionShareUrl)
-                or nameof(FenveRiaViewModel.CurrentPage))
+            if (e.PropertyName is nameof(MainPageViewModel.CollectionShareUrl)
+                or nameof(MainPageViewModel.CurrentPage))
             {
                 DispatcherQueue.TryEnqueue(() =>
                 {
@@ -484,9 +486,9 @@ namespace PelveLix
                     UpdatePageControls();
                 });
             }
-            else if (e.PropertyName is nameof(FenveRiaViewModel.IsAlbumCollection)
-                or nameof(FenveRiaViewModel.IsSongCollection)
-                or nameof(FenveRiaViewModel.IsLoading))
+            else if (e.PropertyName is nameof(MainPageViewModel.IsAlbumCollection)
+                or nameof(MainPageViewModel.IsSongCollection)
+                or nameof(MainPageViewModel.IsLoading))
             {
                 DispatcherQueue.TryEnqueue(UpdatePageControls);
             }

@@ -19,14 +19,15 @@ public sealed partial class MainPage : Page
 {
     private async void RemoveDeviceButton_Clicked(object sender, RoutedEventArgs e)
     {
-        if (device.Id == 0)
+        var device = _realtime.Connect.Devices.FirstOrDefault(item => item.Token == _realtime.DeviceToken) ?? new ConnectDevice();
+        if (string.IsNullOrEmpty(device.Token))
         {
             ShowConnectionRequired();
             return;
         }
         bool confirmed = await ConfirmDestructiveActionAsync(
             "Delete device?",
-            "ตัด " + device.Title + " ออกจากบัญชี เสียงอาจหยุดทันที");
+            "ตัด " + device.Name + " ออกจากบัญชี เสียงอาจหยุดทันที");
         if (!confirmed)
         {
             return;
@@ -138,7 +139,7 @@ public sealed partial class MainPage : Page
 
     private async void ShowJamInviteButton_Clicked(object sender, RoutedEventArgs e)
     {
-        if (_realtime.CurrentJam is not { } jam)
+        if (_realtime.Jam is not { Active: true } jam)
         {
             return;
         }
@@ -283,7 +284,7 @@ public sealed partial class MainPage : Page
 
     private async void ShowJamPlaybackQueueAsync(object sender, RoutedEventArgs e)
     {
-        if (_realtime.CurrentJam is not { } jam)
+        if (_realtime.Jam is not { Active: true } jam)
         {
             return;
         }
@@ -292,11 +293,11 @@ public sealed partial class MainPage : Page
             ?? new PlaybackSnapshot
             {
                 Song = ViewModel.SelectedSong,
-                Queue = ViewModel.QueueSongs.ToList(),
-                Shuffle = ViewModel.Player.IsShuffled,
+                Queue = ViewModel.Player.Queue.ToList(),
+                Shuffle = ViewModel.Player.IsShuffleEnabled,
                 Repeat = "off",
             };
-        bool canManageQueue = jam.IsHost || jamState.AllowParticipantControls;
+        bool canManageQueue = jam.IsHost || jam.AllowGuestControls;
         async Task BroadcastQueueAsync()
         {
             jamState.UpdatedAt = DateTimeOffset.UtcNow.ToUnixTimeMilliseconds();
@@ -408,8 +409,8 @@ public sealed partial class MainPage : Page
         var participants = new StackPanel { Spacing = 6 };
         foreach (JamParticipant participant in jam.Participants)
         {
-            bool displayNameCurrentUser = User.Shared.Token is { } currentToken &&
-                participant.Token == currentToken;
+            bool displayNameCurrentUser = ViewModel.Member is { } currentUser &&
+                participant.Id == currentUser.Id;
             var participantRow = new Grid
             {
                 Padding = new Thickness(10),
@@ -460,13 +461,9 @@ public sealed partial class MainPage : Page
                 {
                     try
                     {
-                        await MakeRequestAsync(
-                            HttpMethod.Delete,
-                            "/api/jams/current/participants/" + Uri.EscapeDataString(participant.Token.ToString()));
+                        await _realtime.KickJamParticipantAsync(participant.Id);
                         participantRow.Visibility = Visibility.Collapsed;
-                        NotificationManager.Shared.ShowNotification(
-                            "ลบ " + participant.Name + " แล้ว",
-                            NotificationAppearance.Danger);
+                        ShowInfo("Vellemex Jam", "ลบ " + participant.Name + " แล้ว");
                     }
                     catch (Exception error)
                     {

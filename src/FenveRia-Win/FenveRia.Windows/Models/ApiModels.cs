@@ -351,5 +351,8 @@ public sealed class JamStatus
     [JsonPropertyName("invite_url")]
     public string InviteUrl { get; init; } = "";
 
+    [JsonPropertyName("qr_code_url")]
+    public string QrCodeUrl { get; init; } = "";
+
     public string Message { get; init; } = "";
 }
