@@ -69,10 +69,10 @@ public sealed partial class MainPage : Page
     private void Lyrics_Click(object sender, RoutedEventArgs e) => ShowLyrics();
     private async void ShareCurrentSong_Click(object sender, RoutedEventArgs e) { if (ViewModel.Player.CurrentSong is { } song) await ShareSongAsync(song); }
 
-    private void PlayerProgress_PointerPressed(object sender, PointerRoutedEventArgs e) => SeekPointerPressed(sender, e);
-    private void PlayerProgress_PointerReleased(object sender, PointerRoutedEventArgs e) => SeekPointerReleased(sender, e);
-    private void ExpandedProgress_PointerReleased(object sender, PointerRoutedEventArgs e) => SeekPointerReleased(sender, e);
-    private void PlayerProgress_PointerCanceled(object sender, PointerRoutedEventArgs e) => SeekPointerCanceled(sender, e);
+    private void PlayerProgress_PointerPressed(object sender, PointerRoutedEventArgs e) => ViewModel.Player.BeginSeek();
+    private void PlayerProgress_PointerReleased(object sender, PointerRoutedEventArgs e) => PlayerProgress_SeekCommitted(sender, e);
+    private void ExpandedProgress_PointerReleased(object sender, PointerRoutedEventArgs e) => PlayerProgress_SeekCommitted(sender, e);
+    private void PlayerProgress_PointerCanceled(object sender, PointerRoutedEventArgs e) => ViewModel.Player.CancelSeek();
 
     private void Queue_Click(object sender, RoutedEventArgs e) =>
         QueueDrawer.Visibility = QueueDrawer.Visibility == Visibility.Visible ? Visibility.Collapsed : Visibility.Visible;

@@ -19,18 +19,18 @@ public sealed partial class MainPage : Page
         if (_realtime.Jam.Active && !_realtime.Jam.IsHost)
         {
             await _realtime.SendJamCommandAsync(
-                "seek",
-                new { value });
+                "volume",
+                new { volume = value });
         }
         else if (IsRemoteConnectActive)
         {
             await _realtime.SendConnectCommandAsync(
-                "seek",
-                new { value });
+                "volume",
+                new { volume = value });
         }
         else
         {
-            ViewModel.Player.SeekTo(value);
+            ViewModel.Player.Volume = value;
         }
     }
 
