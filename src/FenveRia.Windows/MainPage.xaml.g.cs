@@ -680,7 +680,6 @@ namespace PelveLix
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.CodeDom.Compiler.GeneratedCodeAttribute("Microsoft.UI.Xaml.Markup.Compiler"," 3.0.0.2605")]
         [global::WinRT.WinRTRuntimeClassName("Microsoft.UI.Xaml.IDataTemplateExtension")]
-        [global::WinRT.WinRTExposedTypeAttribute(typeof(global::WinRT.PelveLixVtableClasses.PelveLix_MainPage_MainPage_obj24_BindingsWinRTTypeDetails))]
         private partial class MainPage_obj189_Bindings : global::Microsoft.UI.Xaml.IDataTemplateExtension, global::Microsoft.UI.Xaml.Markup.IDataTemplateComponent, global::Microsoft.UI.Xaml.Markup.IComponentConnector, MainPage.IMainPage_Bindings
         {
             global::PelveLix.Models.Song dataRoot;

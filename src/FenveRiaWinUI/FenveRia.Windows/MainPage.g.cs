@@ -490,7 +490,6 @@ namespace PelveLix
 
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.CodeDom.Compiler.GeneratedCodeAttribute("Microsoft.UI.Xaml.Markup.Compiler"," 3.0.0.2605")]
-        [global::WinRT.WinRTExposedTypeAttribute(typeof(global::WinRT.PelveLixVtableClasses.PelveLix_MainPage_MainPage_obj24_BindingsWinRTTypeDetails))]
         [global::WinRT.WinRTRuntimeClassName("Microsoft.UI.Xaml.IDataTemplateExtension")]
         private partial class MainPage_obj46_Bindings : 
             global::Microsoft.UI.Xaml.IDataTemplateExtension,

@@ -114,7 +114,6 @@ namespace PelveLix
         /// </summary>
         [global::System.CodeDom.Compiler.GeneratedCodeAttribute("Microsoft.UI.Xaml.Markup.Compiler"," 3.0.0.2605")]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::WinRT.WinRTExposedTypeAttribute(typeof(global::WinRT.PelveLixVtableClasses.PelveLix_MainPage_MainPage_obj24_BindingsWinRTTypeDetails))]
         private partial class MainPage_obj54_Bindings :
             global::Microsoft.UI.Xaml.IDataTemplateExtension,
             global::Microsoft.UI.Xaml.Markup.IDataTemplateComponent,
@@ -440,7 +439,6 @@ namespace PelveLix
         /// </summary>
         [global::System.CodeDom.Compiler.GeneratedCodeAttribute("Microsoft.UI.Xaml.Markup.Compiler"," 3.0.0.2605")]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::WinRT.WinRTExposedTypeAttribute(typeof(global::WinRT.PelveLixVtableClasses.PelveLix_MainPage_MainPage_obj24_BindingsWinRTTypeDetails))]
         private partial class MainPage_obj62_Bindings :
             global::Microsoft.UI.Xaml.IDataTemplateExtension,
             global::Microsoft.UI.Xaml.Markup.IDataTemplateComponent,
@@ -861,7 +859,6 @@ namespace PelveLix
         /// </summary>
         [global::System.CodeDom.Compiler.GeneratedCodeAttribute("Microsoft.UI.Xaml.Markup.Compiler"," 3.0.0.2605")]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::WinRT.WinRTExposedTypeAttribute(typeof(global::WinRT.PelveLixVtableClasses.PelveLix_MainPage_MainPage_obj24_BindingsWinRTTypeDetails))]
         private partial class MainPage_obj71_Bindings :
             global::Microsoft.UI.Xaml.IDataTemplateExtension,
             global::Microsoft.UI.Xaml.Markup.IDataTemplateComponent,
