@@ -123,6 +123,8 @@ public sealed class SearchSuggestion : System.ComponentModel.INotifyPropertyChan
     public string ArtistName { get; init; } = "";
     public int Id { get; init; }
     [JsonIgnore] public Song? Song { get; init; }
+    [JsonIgnore] public string Title => Text;
+    [JsonIgnore] public string CoverImage => Cover;
     [JsonIgnore] public bool HasSongActions => Song is not null;
     [JsonIgnore] public double SongActionOpacity => HasSongActions ? 1 : 0;
     [JsonIgnore] public bool IsPlayActionAvailable => HasSongActions && _isPointerOver;
