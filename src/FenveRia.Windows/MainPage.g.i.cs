@@ -10,6 +10,8 @@ namespace PelveLix
         [global::System.CodeDom.Compiler.GeneratedCodeAttribute("Microsoft.UI.Xaml.Markup.Compiler"," 3.0.0.2605")]
         private global::Microsoft.UI.Xaml.Controls.ColumnDefinition NowPlayingColumn = null!;
         [global::System.CodeDom.Compiler.GeneratedCodeAttribute("Microsoft.UI.Xaml.Markup.Compiler"," 3.0.0.2605")]
+        private global::Microsoft.UI.Xaml.Controls.Grid TopNavigation = null!;
+        [global::System.CodeDom.Compiler.GeneratedCodeAttribute("Microsoft.UI.Xaml.Markup.Compiler"," 3.0.0.2605")]
         private global::Microsoft.UI.Xaml.Controls.Border SearchShell = null!;
         [global::System.CodeDom.Compiler.GeneratedCodeAttribute("Microsoft.UI.Xaml.Markup.Compiler"," 3.0.0.2605")]
         private global::Microsoft.UI.Xaml.Controls.TextBox SearchBox = null!;
@@ -17,6 +19,14 @@ namespace PelveLix
         private global::Microsoft.UI.Xaml.Controls.TextBlock SearchPlaceholder = null!;
         [global::System.CodeDom.Compiler.GeneratedCodeAttribute("Microsoft.UI.Xaml.Markup.Compiler"," 3.0.0.2605")]
         private global::Microsoft.UI.Xaml.Controls.Primitives.ToggleButton PlaylistNavigationButton = null!;
+        [global::System.CodeDom.Compiler.GeneratedCodeAttribute("Microsoft.UI.Xaml.Markup.Compiler"," 3.0.0.2605")]
+        private global::Microsoft.UI.Xaml.Controls.GridView PopularHomeRail = null!;
+        [global::System.CodeDom.Compiler.GeneratedCodeAttribute("Microsoft.UI.Xaml.Markup.Compiler"," 3.0.0.2605")]
+        private global::Microsoft.UI.Xaml.Controls.GridView NewReleaseHomeRail = null!;
+        [global::System.CodeDom.Compiler.GeneratedCodeAttribute("Microsoft.UI.Xaml.Markup.Compiler"," 3.0.0.2605")]
+        private global::Microsoft.UI.Xaml.Controls.GridView AlbumHomeRail = null!;
+        [global::System.CodeDom.Compiler.GeneratedCodeAttribute("Microsoft.UI.Xaml.Markup.Compiler"," 3.0.0.2605")]
+        private global::Microsoft.UI.Xaml.Controls.GridView ArtistHomeRail = null!;
         [global::System.CodeDom.Compiler.GeneratedCodeAttribute("Microsoft.UI.Xaml.Markup.Compiler"," 3.0.0.2605")]
         private global::Microsoft.UI.Xaml.Controls.StackPanel RowRecentlyPlayed = null!;
         [global::System.CodeDom.Compiler.GeneratedCodeAttribute("Microsoft.UI.Xaml.Markup.Compiler"," 3.0.0.2605")]
@@ -28,6 +38,8 @@ namespace PelveLix
         [global::System.CodeDom.Compiler.GeneratedCodeAttribute("Microsoft.UI.Xaml.Markup.Compiler"," 3.0.0.2605")]
         private global::Microsoft.UI.Xaml.Controls.StackPanel InlineCollectionActions = null!;
         [global::System.CodeDom.Compiler.GeneratedCodeAttribute("Microsoft.UI.Xaml.Markup.Compiler"," 3.0.0.2605")]
+        private global::Microsoft.UI.Xaml.Controls.TextBox PlaylistAddSearchBox = null!;
+        [global::System.CodeDom.Compiler.GeneratedCodeAttribute("Microsoft.UI.Xaml.Markup.Compiler"," 3.0.0.2605")]
         private global::Microsoft.UI.Xaml.Controls.Grid PageControlsDock = null!;
         [global::System.CodeDom.Compiler.GeneratedCodeAttribute("Microsoft.UI.Xaml.Markup.Compiler"," 3.0.0.2605")]
         private global::Microsoft.UI.Xaml.Controls.Border PageControlsBar = null!;
@@ -35,6 +47,8 @@ namespace PelveLix
         private global::Microsoft.UI.Xaml.Controls.Button PageControlsPlay = null!;
         [global::System.CodeDom.Compiler.GeneratedCodeAttribute("Microsoft.UI.Xaml.Markup.Compiler"," 3.0.0.2605")]
         private global::Microsoft.UI.Xaml.Controls.TextBlock PageControlsTitle = null!;
+        [global::System.CodeDom.Compiler.GeneratedCodeAttribute("Microsoft.UI.Xaml.Markup.Compiler"," 3.0.0.2605")]
+        private global::Microsoft.UI.Xaml.Controls.Button AlbumStoryButton = null!;
         [global::System.CodeDom.Compiler.GeneratedCodeAttribute("Microsoft.UI.Xaml.Markup.Compiler"," 3.0.0.2605")]
         private global::Microsoft.UI.Xaml.Controls.TextBox LibraryFilterBox = null!;
         [global::System.CodeDom.Compiler.GeneratedCodeAttribute("Microsoft.UI.Xaml.Markup.Compiler"," 3.0.0.2605")]
@@ -92,11 +106,21 @@ namespace PelveLix
         [global::System.CodeDom.Compiler.GeneratedCodeAttribute("Microsoft.UI.Xaml.Markup.Compiler"," 3.0.0.2605")]
         private global::Microsoft.UI.Xaml.Controls.Slider PlayerProgress = null!;
         [global::System.CodeDom.Compiler.GeneratedCodeAttribute("Microsoft.UI.Xaml.Markup.Compiler"," 3.0.0.2605")]
+        private global::Microsoft.UI.Xaml.Controls.Border QueueDrawer = null!;
+        [global::System.CodeDom.Compiler.GeneratedCodeAttribute("Microsoft.UI.Xaml.Markup.Compiler"," 3.0.0.2605")]
         private global::Microsoft.UI.Xaml.Controls.Border SearchDropdown = null!;
         [global::System.CodeDom.Compiler.GeneratedCodeAttribute("Microsoft.UI.Xaml.Markup.Compiler"," 3.0.0.2605")]
         private global::Microsoft.UI.Xaml.Controls.TextBlock SearchDropdownTitle = null!;
         [global::System.CodeDom.Compiler.GeneratedCodeAttribute("Microsoft.UI.Xaml.Markup.Compiler"," 3.0.0.2605")]
         private global::Microsoft.UI.Xaml.Controls.TextBlock SearchDropdownHint = null!;
+        [global::System.CodeDom.Compiler.GeneratedCodeAttribute("Microsoft.UI.Xaml.Markup.Compiler"," 3.0.0.2605")]
+        private global::Microsoft.UI.Xaml.Controls.ListView SearchSuggestionList = null!;
+        [global::System.CodeDom.Compiler.GeneratedCodeAttribute("Microsoft.UI.Xaml.Markup.Compiler"," 3.0.0.2605")]
+        private global::Microsoft.UI.Xaml.Controls.Grid ExpandedPlayer = null!;
+        [global::System.CodeDom.Compiler.GeneratedCodeAttribute("Microsoft.UI.Xaml.Markup.Compiler"," 3.0.0.2605")]
+        private global::Microsoft.UI.Xaml.Controls.Border ExpandedPlayerCard = null!;
+        [global::System.CodeDom.Compiler.GeneratedCodeAttribute("Microsoft.UI.Xaml.Markup.Compiler"," 3.0.0.2605")]
+        private global::Microsoft.UI.Xaml.Controls.Slider ExpandedProgress = null!;
         [global::System.CodeDom.Compiler.GeneratedCodeAttribute("Microsoft.UI.Xaml.Markup.Compiler"," 3.0.0.2605")]
         private bool _contentLoaded;
 
