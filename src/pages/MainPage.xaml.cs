@@ -103,7 +103,7 @@ namespace PelveLix
             if (!string.IsNullOrWhiteSpace(song.Artist)) MenuItem(flyout, "เปิดหน้าศิลปิน", "\uE77B", async () => await ViewModel.LoadArtistAsync(song.Artist));
             MenuItem(flyout, "เพิ่มลงคิว", "\uEA37", () => { ViewModel.AddSongToQueue(song); return Task.CompletedTask; });
             MenuItem(flyout, song.Liked ? "นำออกจากเพลงที่ชอบ" : "เพิ่มในเพลงที่ชอบ", song.LikeGlyph, async () => await ViewModel.ToggleLikeAsync(song));
-            MenuItem(flyout, ViewModel.IsPlaylistCollection ? "ลบจาก Playlist" : "เพิ่มใน Playlist", "\uE710", async () => await ShowAddToPlaylistDialogAsync(song));
+            MenuItem(flyout, ViewModel.IsPlaylistCollection ? "ลบจาก Playlist" : "เพิ่มใน Playlist", "\uE710", async () => await (ViewModel.IsPlaylistCollection ? ViewModel.RemoveFromCurrentPlaylistAsync(song) : ShowAddToPlaylistDialogAsync(song)));
             MenuItem(flyout, "แชร์เพลง", "\uE72D", async () => await ShareSongAsync(song));
             flyout.ShowAt(anchor);
         }
