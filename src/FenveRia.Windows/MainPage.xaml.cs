@@ -77,6 +77,7 @@ public sealed partial class MainPage : Page
         PelveLix.Services.FilePageCache.SetUser(ViewModel.IsAuthenticated ? ViewModel.Member?.Username : null);
         _artworkColors.ColorsChanged += (_, _) => DispatcherQueue.TryEnqueue(() => _ = UpdatePlayerArtworkAsync());
         await ViewModel.LoadAsync();
+        if (ViewModel.IsAuthenticated) await _realtime.StartAsync();
         PelveLix.Services.FilePageCache.SetUser(ViewModel.IsAuthenticated ? ViewModel.Member?.Username : null);
         AlbumDownloads.LibraryRoot = ViewModel.Preferences.GetString("library.path", PelveLix.Services.AlbumDownloadManager.DefaultLibraryPath());
         AlbumDownloads.RetentionMinutes = Math.Clamp(ViewModel.Preferences.GetInt("cache.minutes", 1), 1, 24 * 60);
