@@ -19,7 +19,7 @@ public sealed partial class MainPage : Page
         var logoutButton = new Button { Content = "ออกจากระบบ" };
         logoutButton.Click += async (_, _) =>
         {
-            try { await _realtime.LogoutDeviceAsync(); flyout?.Hide(); } catch (Exception ex) { await ShowMessageAsync("ออกจาก Vellemex Connect ไม่สำเร็จ", ex.Message); }
+            try { await _realtime.LogoutDeviceAsync(); await ViewModel.LogoutAsync(); flyout?.Hide(); } catch (Exception ex) { await ShowMessageAsync("ออกจาก Vellemex Connect ไม่สำเร็จ", ex.Message); }
         };
         panel.Children.Add(renameBox);
         panel.Children.Add(renameButton);

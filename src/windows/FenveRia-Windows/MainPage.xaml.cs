@@ -182,7 +182,7 @@ namespace PelveLix
                 };
                 if (await confirm.ShowAsync() == ContentDialogResult.Primary)
                 {
-                    try { await _realtime.LogoutDeviceAsync(); }
+                    try { await _realtime.LogoutDeviceAsync(); await ViewModel.LogoutAsync(); }
                     catch (Exception ex) { await ShowMessageAsync("Vellemex Connect", ex.Message); }
                 }
             };
