@@ -1,16 +1,11 @@
 using System.ComponentModel;
 using System.Diagnostics;
-using System.Runtime.InteropServices;
 
 namespace PelveLix.Services;
 
 /// <summary>The Google sign-in page opened in the system browser for the program's window; Close brings the window back in front.</summary>
 public sealed class OAuthBrowserSession
 {
-    private readonly IntPtr _window;
-
-    private OAuthBrowserSession(IntPtr window) => _window = window;
-
     /// <summary>Opens the sign-in page in the default browser; null when it can't (then the caller may try the Windows launcher).</summary>
     public static Task<OAuthBrowserSession?> TryOpenAsync(Uri loginUri, IntPtr window)
     {
@@ -18,14 +13,8 @@ public sealed class OAuthBrowserSession
             return Task.FromResult<OAuthBrowserSession?>(null);
         try { Process.Start(new ProcessStartInfo(loginUri.AbsoluteUri) { UseShellExecute = true })?.Dispose(); }
         catch (Exception ex) when (ex is Win32Exception or InvalidOperationException) { return Task.FromResult<OAuthBrowserSession?>(null); }
-        return Task.FromResult<OAuthBrowserSession?>(new OAuthBrowserSession(window));
+        return Task.FromResult<OAuthBrowserSession?>(new OAuthBrowserSession());
     }
 
-    public void Close()
-    {
-        if (_window != IntPtr.Zero && OperatingSystem.IsWindows()) SetForegroundWindow(_window);
-    }
-
-    [DllImport("user32.dll")]
-    private static extern bool SetForegroundWindow(IntPtr window);
+    public void Close() => App.BringToForeground();
 }
