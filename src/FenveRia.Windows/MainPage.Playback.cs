@@ -82,7 +82,7 @@ public sealed partial class MainPage : Page
     private void QueueMoveUp_Click(object sender, RoutedEventArgs e) { if ((sender as FrameworkElement)?.DataContext is Song song) ViewModel.Player.MoveQueueItem(song, -1); }
     private void QueueMoveDown_Click(object sender, RoutedEventArgs e) { if ((sender as FrameworkElement)?.DataContext is Song song) ViewModel.Player.MoveQueueItem(song, 1); }
     private void QueueRemove_Click(object sender, RoutedEventArgs e) { if ((sender as FrameworkElement)?.DataContext is Song song) ViewModel.Player.RemoveFromQueue(song); }
-    private async void QueueSong_ItemClick(object sender, ItemClickEventArgs e) { if (e.ClickedItem is Song song) await PlayOnActiveDeviceAsync(song, ViewModel.Player.Queue); }
+    private async void QueueSong_ItemClick(object sender, ItemClickEventArgs e) { if (e.ClickedItem is Song song) await PlayOnActiveDeviceAsync(song, [.. ViewModel.Player.Queue]); }
 
     private void ExpandPlayer_Click(object sender, RoutedEventArgs e) => ExpandedPlayer.Visibility = Visibility.Visible;
     private void CollapsePlayer_Click(object sender, RoutedEventArgs e) => ExpandedPlayer.Visibility = Visibility.Collapsed;

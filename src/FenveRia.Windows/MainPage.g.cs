@@ -56,12 +56,6 @@ namespace PelveLix
                     ((global::Microsoft.UI.Xaml.FrameworkElement)element6).Unloaded += this.MediaCard_Unloaded;
                 }
                 break;
-            case 7: // FenveRia.Windows\MainPage.xaml line 179
-                {
-                    global::Microsoft.UI.Xaml.Controls.Button element7 = global::WinRT.CastExtensions.As<global::Microsoft.UI.Xaml.Controls.Button>(target);
-                    ((global::Microsoft.UI.Xaml.Controls.Primitives.ButtonBase)element7).Click += this.AlbumPlay_Click;
-                }
-                break;
             case 8: // FenveRia.Windows\MainPage.xaml line 240
                 {
                     global::Microsoft.UI.Xaml.Controls.Border element8 = global::WinRT.CastExtensions.As<global::Microsoft.UI.Xaml.Controls.Border>(target);
@@ -397,7 +391,7 @@ namespace PelveLix
             case 124: // FenveRia.Windows\MainPage.xaml line 1502
                 {
                     global::Microsoft.UI.Xaml.Controls.Slider element124 = global::WinRT.CastExtensions.As<global::Microsoft.UI.Xaml.Controls.Slider>(target);
-                    ((global::Microsoft.UI.Xaml.Controls.Primitives.RangeBase)element124).ValueChanged += this.PlaybackVolumeChanged;
+                    ((global::Microsoft.UI.Xaml.Controls.Primitives.RangeBase)element124).ValueChanged += this.VolumeSlider_ValueChanged;
                 }
                 break;
             case 127: // FenveRia.Windows\MainPage.xaml line 1478
@@ -1658,6 +1652,7 @@ namespace PelveLix
                         break;
                     case 124:
                         this.obj124 = global::WinRT.CastExtensions.As<global::Microsoft.UI.Xaml.Controls.Slider>(target);
+                        this.bindingsTracking.RegisterTwoWayListener_124(this.obj124);
                         break;
                     case 125:
                         this.obj125 = global::WinRT.CastExtensions.As<global::Microsoft.UI.Xaml.Controls.TextBlock>(target);
@@ -1712,6 +1707,7 @@ namespace PelveLix
                         break;
                     case 164:
                         this.obj164 = global::WinRT.CastExtensions.As<global::Microsoft.UI.Xaml.Controls.Slider>(target);
+                        this.bindingsTracking.RegisterTwoWayListener_164(this.obj164);
                         break;
                     case 166:
                         this.obj166 = global::WinRT.CastExtensions.As<global::Microsoft.UI.Xaml.Controls.TextBlock>(target);
@@ -1904,6 +1900,7 @@ namespace PelveLix
                         break;
                     case 308:
                         this.obj308 = global::WinRT.CastExtensions.As<global::Microsoft.UI.Xaml.Controls.TextBox>(target);
+                        this.bindingsTracking.RegisterTwoWayListener_308(this.obj308);
                         break;
                     case 310:
                         this.obj310 = global::WinRT.CastExtensions.As<global::Microsoft.UI.Xaml.Controls.FontIcon>(target);
@@ -2247,6 +2244,28 @@ namespace PelveLix
 
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("Microsoft.UI.Xaml.Markup.Compiler"," 3.0.0.2605")]
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            private void UpdateTwoWay_124_Value()
+            {
+                if (this.initialized && this.dataRoot?.ViewModel?.Player != null)
+                {
+                    this.dataRoot.ViewModel.Player.Volume = this.obj124.Value;
+                }
+            }
+            private void UpdateTwoWay_164_Value()
+            {
+                if (this.initialized && this.dataRoot?.ViewModel?.Player != null)
+                {
+                    this.dataRoot.ViewModel.Player.Volume = this.obj164.Value;
+                }
+            }
+            private void UpdateTwoWay_308_Text()
+            {
+                if (this.initialized && this.dataRoot?.ViewModel != null)
+                {
+                    this.dataRoot.ViewModel.PlaylistAddSearchQuery = this.obj308.Text;
+                }
+            }
+
             private class MainPage_obj1_BindingsTracking
             {
                 private global::System.WeakReference<MainPage_obj1_Bindings> weakRefToBindingObj;
@@ -2269,6 +2288,19 @@ namespace PelveLix
                         }
                     }
                     return bindingObject;
+                }
+
+                public void RegisterTwoWayListener_124(global::Microsoft.UI.Xaml.Controls.Slider sourceObject)
+                {
+                    sourceObject.RegisterPropertyChangedCallback(global::Microsoft.UI.Xaml.Controls.Primitives.RangeBase.ValueProperty, (sender, prop) => this.TryGetBindingObject()?.UpdateTwoWay_124_Value());
+                }
+                public void RegisterTwoWayListener_164(global::Microsoft.UI.Xaml.Controls.Slider sourceObject)
+                {
+                    sourceObject.RegisterPropertyChangedCallback(global::Microsoft.UI.Xaml.Controls.Primitives.RangeBase.ValueProperty, (sender, prop) => this.TryGetBindingObject()?.UpdateTwoWay_164_Value());
+                }
+                public void RegisterTwoWayListener_308(global::Microsoft.UI.Xaml.Controls.TextBox sourceObject)
+                {
+                    sourceObject.RegisterPropertyChangedCallback(global::Microsoft.UI.Xaml.Controls.TextBox.TextProperty, (sender, prop) => this.TryGetBindingObject()?.UpdateTwoWay_308_Text());
                 }
 
                 public void ReleaseAllListeners()

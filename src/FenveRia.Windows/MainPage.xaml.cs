@@ -74,6 +74,7 @@ public sealed partial class MainPage : Page
     private async void MainPage_Loaded(object sender, RoutedEventArgs e)
     {
         AttachSeekBehavior(PlayerProgress);
+        AttachSeekBehavior(ExpandedProgress);
         PelveLix.Services.FilePageCache.SetUser(ViewModel.IsAuthenticated ? ViewModel.Member?.Username : null);
         _artworkColors.ColorsChanged += (_, _) => DispatcherQueue.TryEnqueue(() => _ = UpdatePlayerArtworkAsync());
         await ViewModel.LoadAsync();

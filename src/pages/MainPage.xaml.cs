@@ -149,6 +149,7 @@ namespace PelveLix
             var item = (sender as FrameworkElement)?.DataContext;
             if (item is Album album) album.SetPointerOver(visible);
             if (item is Artist artist) artist.SetPointerOver(visible);
+            if (item is Song song) song.SetPointerOver(visible);
         }
 
         private static bool PointerIsInside(object sender, PointerRoutedEventArgs e)
