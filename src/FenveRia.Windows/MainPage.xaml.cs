@@ -78,6 +78,8 @@ public sealed partial class MainPage : Page
         PelveLix.Services.FilePageCache.SetUser(ViewModel.IsAuthenticated ? ViewModel.Member?.Username : null);
         _artworkColors.ColorsChanged += (_, _) => DispatcherQueue.TryEnqueue(() => _ = UpdatePlayerArtworkAsync());
         await ViewModel.LoadAsync();
+        ApplyNowPlayingPanelState(ViewModel.Preferences.ShowNowPlaying != "0");
+        LocalizationService.Apply(this, ViewModel.Preferences.Language);
         if (ViewModel.IsAuthenticated) await _realtime.StartAsync();
         PelveLix.Services.FilePageCache.SetUser(ViewModel.IsAuthenticated ? ViewModel.Member?.Username : null);
         AlbumDownloads.LibraryRoot = ViewModel.Preferences.GetString("library.path", PelveLix.Services.AlbumDownloadManager.DefaultLibraryPath());

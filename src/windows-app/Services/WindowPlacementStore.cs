@@ -20,9 +20,11 @@ public static class WindowPlacementStore
         var window = AppWindow.GetFromWindowId(Win32Interop.GetWindowIdFromWindow(hwnd));
         var saved = Load();
         var area = DisplayArea.GetFromWindowId(window.Id, DisplayAreaFallback.Nearest).WorkArea;
+        // ตรวจกับจอที่เก็บตำแหน่งเดิมไว้ ไม่ใช่จอที่หน้าต่างใหม่เปิด
+        var held = saved is null ? area : DisplayArea.GetFromRect(new RectInt32(saved.X, saved.Y, saved.Width, saved.Height), DisplayAreaFallback.Nearest).WorkArea;
         if (saved is not null && saved.Width >= 480 && saved.Height >= 360
-            && saved.X < area.X + area.Width && saved.Y < area.Y + area.Height
-            && saved.X + saved.Width > area.X && saved.Y + saved.Height > area.Y)
+            && saved.X < held.X + held.Width && saved.Y < held.Y + held.Height
+            && saved.X + saved.Width > held.X && saved.Y + saved.Height > held.Y)
         {
             window.MoveAndResize(new RectInt32(saved.X, saved.Y, saved.Width, saved.Height));
             if (saved.Maximized && window.Presenter is OverlappedPresenter presenter) presenter.Maximize();
