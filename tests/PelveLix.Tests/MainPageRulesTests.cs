@@ -1,3 +1,4 @@
+using System.Xml.Linq;
 using Xunit;
 
 namespace PelveLix.Tests;
@@ -16,4 +17,30 @@ public sealed class MainPageRulesTests
         Assert.Empty(MainPage.ParseQuery(""));
         Assert.Equal("a b", MainPage.ParseQuery("?q=a+b")["q"]);
     }
+
+    [Fact]
+    public void TheMainPageXamlTheProgramLoadsHasNoEventAttributeButEveryConnection()
+    {
+        var folder = new DirectoryInfo(AppContext.BaseDirectory);
+        while (!File.Exists(Path.Combine(folder.FullName, "src", "FenveRia.Windows", "MainPage.xaml"))) folder = folder.Parent!;
+        var source = XDocument.Load(Path.Combine(folder.FullName, "src", "FenveRia.Windows", "MainPage.xaml"));
+        var loaded = XDocument.Load(Path.Combine(AppContext.BaseDirectory, "MainPage.xaml"));
+
+        Assert.True(EventAttributes(source).Count() > 200);
+        Assert.Empty(EventAttributes(loaded));
+        Assert.Equal(ConnectionIds(source), ConnectionIds(loaded));
+    }
+
+    private static IEnumerable<string> EventAttributes(XDocument xaml) =>
+        from element in xaml.Descendants()
+        where !element.Name.LocalName.Contains('.')
+        let type = new[] { "Microsoft.UI.Xaml.Controls", "Microsoft.UI.Xaml.Controls.Primitives", "Microsoft.UI.Xaml.Media", "Microsoft.UI.Xaml", "PelveLix.Controls", "PelveLix.Converters" }
+            .SelectMany(space => new[] { typeof(Microsoft.UI.Xaml.UIElement).Assembly, typeof(MainPage).Assembly }.Select(assembly => assembly.GetType($"{space}.{element.Name.LocalName}")))
+            .First(type => type is not null)!
+        from attribute in element.Attributes()
+        where type.GetEvent(attribute.Name.LocalName) is not null
+        select $"{element.Name.LocalName}.{attribute.Name.LocalName}";
+
+    private static IEnumerable<string?> ConnectionIds(XDocument xaml) =>
+        xaml.Descendants().Select(element => (string?)element.Attribute(XName.Get("ConnectionId", "http://schemas.microsoft.com/winfx/2006/xaml"))).Where(id => id is not null);
 }

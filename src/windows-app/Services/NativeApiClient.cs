@@ -199,7 +199,7 @@ public sealed class NativeApiClient
 
     public async Task<StorageFile> CacheSongAsync(Song song, CancellationToken token = default)
     {
-        var cache = await ApplicationData.Current.LocalCacheFolder.CreateFolderAsync("MediaCache", CreationCollisionOption.OpenIfExists);
+        var cache = await (await StorageFolder.GetFolderFromPathAsync(Directory.CreateDirectory(App.DataFolder).FullName)).CreateFolderAsync("MediaCache", CreationCollisionOption.OpenIfExists);
         static bool IsCachedSong(StorageFile file, int songId) => file.Name.StartsWith($"song-{songId}.", StringComparison.OrdinalIgnoreCase)
             && !file.Name.EndsWith(".download", StringComparison.OrdinalIgnoreCase);
         var cached = (await cache.GetFilesAsync()).FirstOrDefault(file => IsCachedSong(file, song.Id));
