@@ -87,8 +87,8 @@ public sealed class Store
             PasswordHash = Hash("fenveria123"), Avatar = "media/avatars/1.png", Liked = [1, 7], Recent = [3]
         };
         member.Notices.AddRange([
-            new(1, "New album", "Khem released Monsoon Diary", "release", "album/4", new(2025, 9, 20)),
-            new(2, "Playlist updated", "FenveRia Picks has new songs", "playlist", "playlist/1", new(2025, 10, 1)),
+            new(1, "New album", "Khem released Monsoon Diary", "release", "album.php?id=4", new(2025, 9, 20)),
+            new(2, "Playlist updated", "FenveRia Picks has new songs", "playlist", "playlist.php?id=1", new(2025, 10, 1)),
             new(3, "Welcome", "Welcome to FenveRia", "system", "", new(2025, 1, 1)) { IsRead = true },
         ]);
         Members.Add(member);

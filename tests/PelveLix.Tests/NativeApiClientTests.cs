@@ -1,5 +1,8 @@
 using System.Net;
+using System.Runtime.CompilerServices;
 using PelveLix.Models;
+using PelveLix.Services;
+using PelveLix.ViewModels;
 using Xunit;
 
 namespace PelveLix.Tests;
@@ -16,7 +19,7 @@ public sealed class BrowsingTests(SiteFixture site)
         Assert.Equal("Paper Moon", home.Home.Popular[0].Title);
         Assert.Equal("Monsoon Diary", home.Home.Albums[0].Title);
         Assert.Equal(3, home.Home.Artists.Count);
-        Assert.Equal("FenveRia Picks", Assert.Single(home.Playlists).Title);
+        Assert.Empty(home.Playlists);
     }
 
     [Fact]
@@ -27,6 +30,8 @@ public sealed class BrowsingTests(SiteFixture site)
         Assert.Equal(new[] { "Paper Moon", "Slow Orbit", "Blue Hour" }, songs.Songs.Select(song => song.Title));
         Assert.Empty(songs.Albums);
         Assert.Contains(songs.Suggestions, item => item is { Type: "song", Text: "Paper Moon" });
+        Assert.Equal("Paper Moon", (await api.SearchAsync("", "popular")).Songs[0].Title);
+        Assert.Equal("Monsoon", (await api.SearchAsync("", "new")).Songs[0].Title);
 
         var albums = await api.SearchAsync("", "album");
         Assert.Equal(new[] { 1, 2, 3, 4 }, albums.Albums.Select(album => album.Id));
@@ -85,17 +90,17 @@ public sealed class BrowsingTests(SiteFixture site)
 public sealed class AccountTests(SiteFixture site)
 {
     [Fact]
-    public async Task LoginKeepsTheTokenOnlyForTheRightPassword()
+    public async Task LoginSignsThePageInOnlyForTheRightPasswordAndOffersTheMembersOwnPlaylist()
     {
-        var api = site.Client(out var tokens);
-        var wrong = await Assert.ThrowsAsync<HttpRequestException>(() => api.LoginAsync("vellemex", "not-the-password"));
-        Assert.Equal(HttpStatusCode.Unauthorized, wrong.StatusCode);
+        var vm = new MainPageViewModel(site.Client(out var tokens), (PlayerService)RuntimeHelpers.GetUninitializedObject(typeof(PlayerService)));
+        Assert.False(await vm.LoginAsync("vellemex", "not-the-password"));
         Assert.Null(tokens.Read());
 
-        var login = await api.LoginAsync("VELLEMEX@fenveria.example", "fenveria123");
-        Assert.Equal(login.Token, tokens.Read());
-        var home = await api.BootstrapAsync();
-        Assert.Equal(("member", "vellemex"), (home.AuthStatus, home.Member?.Username));
+        Assert.True(await vm.LoginAsync("VELLEMEX@fenveria.example", "fenveria123"), vm.ErrorMessage);
+        Assert.Equal("vellemex", vm.Member?.Username);
+        Assert.NotNull(tokens.Read());
+        await vm.AddToPlaylistAsync(vm.Playlists[0], new Song { Id = 2 });   // ตัวเลือกแรกของหน้าต่างเลือก Playlist
+        Assert.False(vm.HasError, vm.ErrorMessage);
     }
 
     [Fact]
