@@ -210,6 +210,7 @@ internal sealed partial class NativeApi
         double? Number(string name) => payload.ValueKind == JsonValueKind.Object && payload.TryGetProperty(name, out var value) && value.TryGetDouble(out var number) ? number : null;
         if (jam.State is { } state)
         {
+            var before = state.ToJsonString();
             switch (type)
             {
                 case "shuffle": state["shuffle"] = state["shuffle"]?.GetValue<bool>() != true; break;
@@ -217,7 +218,15 @@ internal sealed partial class NativeApi
                 case "seek" when Number("time") is { } time: state["time"] = time; break;
                 case "volume" when Number("volume") is { } volume: state["volume"] = Math.Clamp(volume, 0, 1); break;
                 case "play" or "pause": state["playing"] = type == "play"; break;
+                case "restore" when payload.ValueKind == JsonValueKind.Object:
+                    var queue = state["queue"] as JsonArray ?? [];
+                    state["queue"] = new JsonArray([.. payload.GetProperty("ids").EnumerateArray()
+                        .Select(id => queue.FirstOrDefault(song => (int?)song?["id"] == id.GetInt32())?.DeepClone()).Where(song => song is not null)]);
+                    (state["index"], state["shuffle"], state["repeat"]) = ((int?)Number("index"), payload.GetProperty("shuffle").GetBoolean(), payload.GetProperty("repeat").GetString());
+                    break;
             }
+            // สถานะที่เปลี่ยนได้เวลาใหม่กว่าเดิมเสมอ: เครื่อง host จึงเล่นตามก่อนส่งสถานะของตัวเองอีกครั้ง
+            if (state.ToJsonString() != before) state["updatedAt"] = Math.Max(DateTimeOffset.UtcNow.ToUnixTimeMilliseconds(), ((long?)state["updatedAt"] ?? 0) + 1);
         }
         if (_connect.GetValueOrDefault(jam.HostId) is { Active.Length: > 0 } host) Queue(host, host.Active, type, payload);
         return JamJson(c, jam);

@@ -12,8 +12,9 @@ namespace PelveLix.Tests;
 public sealed class RealtimeServiceTests(SiteFixture site)
 {
     // PlayerService's constructor needs Windows; these jobs leave an idle (uninitialized) player alone.
-    private static RealtimeService Device(NativeApiClient api)
-        => new(api, (PlayerService)RuntimeHelpers.GetUninitializedObject(typeof(PlayerService)), Path.Combine(Path.GetTempPath(), "pelvelix-device-" + Guid.NewGuid().ToString("N")));
+    private static RealtimeService Device(NativeApiClient api) => Device(api, out _);
+    private static RealtimeService Device(NativeApiClient api, out PlayerService player)
+        => new(api, player = (PlayerService)RuntimeHelpers.GetUninitializedObject(typeof(PlayerService)), Path.Combine(Path.GetTempPath(), "pelvelix-device-" + Guid.NewGuid().ToString("N")));
 
     [Fact]
     public async Task ConnectListsDevicesTransfersRelaysCommandsAndRemovesDevices()
@@ -21,7 +22,7 @@ public sealed class RealtimeServiceTests(SiteFixture site)
         var (api, name) = await site.NewMemberAsync();
         var other = site.Client();
         await other.LoginAsync(name, "password1");
-        var (laptop, desk) = (Device(api), Device(other));
+        var (laptop, desk) = (Device(api), Device(other, out var deskPlayer));
         await laptop.RefreshConnectAsync();
         await desk.RefreshConnectAsync();
         var status = await desk.RenameDeviceAsync(" Desk ");
@@ -33,6 +34,10 @@ public sealed class RealtimeServiceTests(SiteFixture site)
         var command = Assert.Single((await desk.RefreshConnectAsync()).Commands);
         Assert.Equal(("seek", 42.5), (command.Type, command.Payload.GetProperty("time").GetDouble()));
         Assert.Empty((await desk.RefreshConnectAsync()).Commands);
+        await laptop.SendConnectCommandAsync("shuffle");
+        await laptop.SendConnectCommandAsync("repeat");
+        await desk.RefreshConnectAsync();
+        Assert.Equal((true, PlayerRepeatMode.All), (deskPlayer.IsShuffleEnabled, deskPlayer.RepeatMode));
 
         status = await laptop.RemoveDeviceAsync(desk.DeviceToken);
         Assert.Equal(("", laptop.DeviceToken), (status.ActiveDeviceToken, Assert.Single(status.Devices).Token));
@@ -53,12 +58,17 @@ public sealed class RealtimeServiceTests(SiteFixture site)
         Assert.Equal(3, (await host.RefreshJamAsync()).ParticipantCount);
 
         Song[] songs = [new() { Id = 1, Title = "Neon Rain" }, new() { Id = 2, Title = "Lanterns" }, new() { Id = 3, Title = "Last Train Home" }];
-        await host.SendJamQueueStateAsync(new PlaybackSnapshot { Song = songs[0], Queue = [.. songs], Index = 0 });
+        var published = new PlaybackSnapshot { Song = songs[0], Queue = [.. songs], Index = 0 };
+        await host.SendJamQueueStateAsync(published);
         Assert.Equal(["Lanterns", "Last Train Home"], host.MusicQueue.Select(song => song.Title));
         Assert.Equal(HttpStatusCode.Forbidden, (await Assert.ThrowsAsync<HttpRequestException>(() => guest.SendJamCommandAsync("shuffle"))).StatusCode);
         var settings = await host.SaveJamSettingsAsync(allowGuestControls: true, allowGuestVolume: false, autoInvite: true);
         Assert.Equal((true, false, true), (settings.AllowGuestControls, settings.AllowGuestVolume, settings.AutoInvite));
         Assert.True((await guest.SendJamCommandAsync("shuffle"))?.PlaybackState?.Shuffle);
+        var restored = (await guest.SendJamCommandAsync("restore", new { index = 0, ids = new[] { 1, 3, 2 }, shuffle = false, repeat = "one" }))!.PlaybackState!;
+        Assert.Equal(["Last Train Home", "Lanterns"], guest.MusicQueue.Select(song => song.Title));
+        Assert.Equal((false, "one"), (restored.Shuffle, restored.Repeat));
+        Assert.True(restored.UpdatedAt > published.UpdatedAt);   // ใหม่กว่าที่ host ส่งไว้: host จึงเล่นตาม
         Assert.Equal(HttpStatusCode.Forbidden, (await Assert.ThrowsAsync<HttpRequestException>(() => guest.SendJamCommandAsync("volume", new { volume = .2 }))).StatusCode);
 
         Assert.Equal(2, (await host.KickJamParticipantAsync(host.Jam.Participants.Single(person => person.Name == thirdName).Id)).ParticipantCount);

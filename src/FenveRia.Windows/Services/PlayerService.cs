@@ -383,6 +383,14 @@ public sealed partial class PlayerService : ObservableObject, IDisposable
         if (syncVolume) Volume = Math.Clamp(snapshot.Volume, 0, 1);
         IsShuffleEnabled = snapshot.Shuffle;
         RepeatMode = snapshot.Repeat switch { "one" => PlayerRepeatMode.One, "all" => PlayerRepeatMode.All, _ => PlayerRepeatMode.Off };
+        if (snapshot.Queue.Count > 0 && !snapshot.Queue.Select(song => song.Id).SequenceEqual(_queue.Select(song => song.Id)))
+        {
+            foreach (var song in snapshot.Queue) NormalizeRemoteSong(song);
+            _queue.Clear();
+            _queue.AddRange(snapshot.Queue);
+            _index = _queue.FindIndex(song => song.Id == snapshot.Song.Id);
+            NotifyQueueChanged();
+        }
     }
 
     public void MirrorRemoteSnapshot(PlaybackSnapshot? snapshot)
@@ -426,6 +434,8 @@ public sealed partial class PlayerService : ObservableObject, IDisposable
             case "next": Next(); break;
             case "prev": Previous(); break;
             case "stop": StopAndClose(); break;
+            case "shuffle": ToggleShuffle(); break;
+            case "repeat": CycleRepeat(); break;
             case "seek" when payload.ValueKind == JsonValueKind.Object
                 && payload.TryGetProperty("time", out var time)
                 && time.TryGetDouble(out var seconds):

@@ -19,6 +19,7 @@ public sealed class RealtimeService : IDisposable
     private CancellationTokenSource? _polling;
     private long _lastCommandId;
     private long _mirroredAt;
+    private long _publishedAt;
 
     public RealtimeService(NativeApiClient api, PlayerService player, string? deviceFile = null)
     {
@@ -142,7 +143,10 @@ public sealed class RealtimeService : IDisposable
 
     /// <summary>Sets the jam's playback state (queue, order, shuffle, repeat, position).</summary>
     public Task<JamStatus> SendJamQueueStateAsync(PlaybackSnapshot state, CancellationToken token = default)
-        => JamAsync("state", new { state }, token);
+    {
+        state.UpdatedAt = DateTimeOffset.UtcNow.ToUnixTimeMilliseconds();
+        return JamAsync("state", new { state }, token);
+    }
 
     /// <summary>What a notification means for Connect and Jam: a jam invite joins the jam, a Connect one refreshes the devices.</summary>
     public async Task<bool> HandleNotificationAsync(NotificationItem notification)
@@ -176,14 +180,27 @@ public sealed class RealtimeService : IDisposable
         catch (OperationCanceledException) when (token.IsCancellationRequested) { }
     }
 
-    /// <summary>One round: Connect's devices and commands; then the host publishes its playback to the jam, a guest follows it.</summary>
+    /// <summary>One round: the jam's state, Connect's devices and commands; then the host plays a state others set since its last publish, or publishes its playback; a guest follows it.</summary>
     private async Task PollOnceAsync(CancellationToken token)
     {
         try
         {
+            // อ่าน Jam ก่อน Connect: คำสั่งสลับ (shuffle, repeat) ของแขกจึงไม่ถูกใช้สองครั้ง ทั้งทางคำสั่งและทางสถานะ
+            var jam = await RefreshJamAsync(token);
             await RefreshConnectAsync(token);
-            if (Jam is { Active: true, IsHost: true } && Snapshot() is { } state) await SendJamQueueStateAsync(state, token);
-            else if (await RefreshJamAsync(token) is { Active: true, IsHost: false, PlaybackState: { Song: not null } playback })
+            if (jam is { Active: true, IsHost: true, PlaybackState: { Song: not null } newer } && newer.UpdatedAt != _publishedAt)
+            {
+                _publishedAt = newer.UpdatedAt;
+                // เพลงเดิม: host คงตำแหน่งและการเล่น/หยุดของตัวเอง (seek, play, pause มาทาง Connect)
+                if (newer.Song.Id == _player.CurrentSong?.Id) (newer.Time, newer.Playing) = (_player.PositionSeconds, _player.IsPlaying);
+                await _player.SynchronizeSnapshotAsync(newer, syncVolume: false);
+            }
+            else if (jam is { Active: true, IsHost: true } && Snapshot() is { } state)
+            {
+                await SendJamQueueStateAsync(state, token);
+                _publishedAt = state.UpdatedAt;
+            }
+            else if (jam is { Active: true, IsHost: false, PlaybackState: { Song: not null } playback })
                 await _player.SynchronizeSnapshotAsync(playback, syncVolume: true);
         }
         // The site unreachable or refusing, or the polling stopped: the next round tries again.
