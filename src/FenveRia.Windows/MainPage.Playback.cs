@@ -34,6 +34,8 @@ public sealed partial class MainPage : Page
             Queue = [.. queue],
             Index = queue.ToList().FindIndex(item => item.Id == song.Id),
             Volume = ViewModel.Player.Volume,
+            Shuffle = ViewModel.Player.IsShuffleEnabled,
+            Repeat = ViewModel.Player.CreateSnapshot().Repeat,
             Playing = true,
             UpdatedAt = DateTimeOffset.UtcNow.ToUnixTimeMilliseconds()
         };
@@ -55,7 +57,7 @@ public sealed partial class MainPage : Page
         ViewModel.Player.CurrentSong?.Id == song.Id ? ToggleActiveDeviceAsync() : PlayOnActiveDeviceAsync(song, queue);
 
     /// <summary>The list a song was picked from, as the queue it plays in.</summary>
-    private IReadOnlyList<Song> QueueFor(Song song) =>
+    private IReadOnlyList<Song> QueueFor(Song song) => ViewModel.Player.Queue.Contains(song) ? [.. ViewModel.Player.Queue] :
         new[] { ViewModel.CollectionSongs, ViewModel.SearchResults, ViewModel.Popular, ViewModel.NewReleases, ViewModel.Quick,
                 ViewModel.Recent, ViewModel.FilteredLibraryLiked, ViewModel.FilteredLibraryRecent, ViewModel.RelatedSongs }
             .FirstOrDefault(list => list.Contains(song)) is { } list ? list : [song];

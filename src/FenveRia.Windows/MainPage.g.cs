@@ -1766,6 +1766,9 @@ namespace PelveLix
                     case 206:
                         this.obj206 = global::WinRT.CastExtensions.As<global::Microsoft.UI.Xaml.Controls.Button>(target);
                         break;
+                    case 207:
+                        this.obj207 = global::WinRT.CastExtensions.As<global::Microsoft.UI.Xaml.Controls.Button>(target);
+                        break;
                     case 209:
                         this.obj209 = global::WinRT.CastExtensions.As<global::Microsoft.UI.Xaml.Controls.TextBlock>(target);
                         break;

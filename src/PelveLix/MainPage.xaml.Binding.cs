@@ -58,6 +58,7 @@ namespace PelveLix
             Microsoft.UI.Xaml.Controls.TextBlock obj204;
             Microsoft.UI.Xaml.Media.ImageBrush obj205;
             Microsoft.UI.Xaml.Controls.Button obj206;
+            Microsoft.UI.Xaml.Controls.Button obj207;
             Microsoft.UI.Xaml.Controls.TextBlock obj209;
             Microsoft.UI.Xaml.Controls.ScrollViewer obj210;
             Microsoft.UI.Xaml.Controls.ScrollViewer obj211;

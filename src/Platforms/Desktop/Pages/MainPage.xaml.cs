@@ -253,6 +253,7 @@ namespace PelveLix
                 if ((phase & ((1 << 0) | (1 << 31) | (1 << 30))) != 0)
                 {
                     MainPage.XamlBindingSetters.Set_Microsoft_UI_Xaml_FrameworkElement_DataContext(obj206, obj, null);
+                    MainPage.XamlBindingSetters.Set_Microsoft_UI_Xaml_FrameworkElement_DataContext(obj207, obj, null);
                 }
             }
             private void Update_ViewModel_Player_CurrentSong_Album(global::System.String obj, int phase)
