@@ -1431,7 +1431,7 @@ namespace PelveLix
                     ((global::Microsoft.UI.Xaml.Controls.Primitives.ButtonBase)element423).Click += this.Forward_Click;
                 }
                 break;
-            case 424: // FenveRia.Windows\MainPage.xaml line 962
+            case 424: // FenveRia.Windows\MainPage.xaml line 960
                 {
                     global::Microsoft.UI.Xaml.Controls.Button element424 = global::WinRT.CastExtensions.As<global::Microsoft.UI.Xaml.Controls.Button>(target);
                     ((global::Microsoft.UI.Xaml.Controls.Primitives.ButtonBase)element424).Click += this.AddAlbumToPlaylistButton_Click;

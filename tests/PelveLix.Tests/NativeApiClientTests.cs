@@ -209,7 +209,8 @@ public sealed class LibraryTests(SiteFixture site)
         var id = (await api.CreatePlaylistAsync("Road trip")).Playlist!.Id;
         Assert.True((await api.AddToPlaylistAsync(id, 4)).Added);
         Assert.Equal(2, (await api.AddAlbumToPlaylistAsync(id, 2)).Added);
-        Assert.True((await api.RemoveFromPlaylistAsync(id, 5)).Removed);
+        var removed = await api.RemoveFromPlaylistAsync(id, 5);
+        Assert.True(removed.Removed && removed.Message.Length > 0);
         Assert.Equal(new[] { 4, 6 }, (await api.PlaylistAsync(id)).Songs.Select(song => song.Id));
     }
 

@@ -476,6 +476,10 @@ namespace PelveLix
                 DispatcherQueue.TryEnqueue(() => _ = UpdateCollectionArtworkAsync());
             }
 
+            // หน้าที่เพิ่งแสดงยังไม่ได้แปล: จัดวางก่อนแล้วแปลตามภาษาที่บันทึกไว้
+            if (e.PropertyName is nameof(MainPageViewModel.CurrentPage))
+                DispatcherQueue.TryEnqueue(Microsoft.UI.Dispatching.DispatcherQueuePriority.Low, () => { UpdateLayout(); LocalizationService.Apply(this, ViewModel.Preferences.Language); });
+
             if (e.PropertyName is nameof(MainPageViewModel.CollectionShareUrl)
                 or nameof(MainPageViewModel.CurrentPage))
             {
@@ -508,8 +512,9 @@ namespace PelveLix
         {
             if (PageControlsSlot is null || PageControlsBar is null || CollectionScroll is null) return;
             var show = ViewModel.IsCollectionPage && (ViewModel.IsAlbumCollection || ViewModel.IsSongCollection);
-            InlineCollectionActions.Visibility = ViewModel.IsAlbumCollection ? Visibility.Collapsed : Visibility.Visible;
-            PageControlsSlot.Visibility = show ? Visibility.Visible : Visibility.Collapsed;
+            InlineCollectionActions.Visibility = show ? Visibility.Collapsed : Visibility.Visible;
+            PageControlsBar.Visibility = show ? Visibility.Visible : Visibility.Collapsed;
+            PageControlsSlot.Visibility = ViewModel.IsCollectionPage ? Visibility.Visible : Visibility.Collapsed;
             PageControlsPlay.IsEnabled = !ViewModel.IsLoading &&
                                           (ViewModel.IsSongCollection || ViewModel.CollectionSongs.Count > 0);
             if (!show)
@@ -528,6 +533,7 @@ namespace PelveLix
             if (_pageControlsPinned == pinned) return;
             _pageControlsPinned = pinned;
             var playFocused = Microsoft.UI.Xaml.Input.FocusManager.GetFocusedElement(XamlRoot) as Control == PageControlsPlay;
+            PageControlsSlot.MinHeight = pinned ? PageControlsBar.ActualHeight : 0;
             if (pinned)
             {
                 PageControlsSlot.Children.Remove(PageControlsBar);
