@@ -24,7 +24,7 @@ public sealed partial class MainPage : Page
         panel.Children.Add(renameBox);
         panel.Children.Add(renameButton);
         panel.Children.Add(logoutButton);
-        foreach (var device in ConnectedDevicesView.ItemsSource as Models.ConnectDevice[] ?? [])
+        foreach (var device in _realtime.Connect.Devices)
         {
             var row = new Grid { ColumnDefinitions = { new ColumnDefinition { Width = new Microsoft.UI.Xaml.GridLength(1, Microsoft.UI.Xaml.GridUnitType.Star) }, new ColumnDefinition { Width = Microsoft.UI.Xaml.GridLength.Auto } } };
             row.Children.Add(new TextBlock { Text = $"{device.Name} ({device.Type})", VerticalAlignment = VerticalAlignment.Center, TextTrimming = TextTrimming.CharacterEllipsis });

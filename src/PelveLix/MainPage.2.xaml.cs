@@ -236,7 +236,7 @@ public sealed partial class MainPage : Page
                         {
                             ViewModel.Player.RestoreShuffle(jamState.Shuffle);
                             ViewModel.Player.RestoreRepeat(jamState.Repeat);
-                            _ = _realtime.SendJamQueueStateAsync(jamState);
+                            _ = _realtime.SendJamQueueStateAsync(WithReportedPlayback(jamState));
                         }
                         else
                         {

@@ -47,6 +47,19 @@ public sealed class RealtimeServiceTests(SiteFixture site)
     }
 
     [Fact]
+    public async Task AJamGuestDoesNotMirrorItsAccountsOtherDevice()
+    {
+        var ((hostApi, _), (api, name)) = (await site.NewMemberAsync(), await site.NewMemberAsync());
+        var phone = site.Client();
+        await phone.LoginAsync(name, "password1");
+        await phone.PostSiteAsync<ConnectStatus>("connect_api.php?action=sync", new { device_token = "phone-0123456789abcdef", name = "Phone", type = "phone", ack = 0, state = new PlaybackSnapshot { Song = new() { Id = 4 }, UpdatedAt = 1 } });
+        var (host, guest) = (Device(hostApi), Device(api, out var player));
+        await guest.JoinJamAsync((await host.StartJamAsync()).Code);
+        Assert.Equal("phone-0123456789abcdef", (await guest.RefreshConnectAsync()).ActiveDeviceToken);
+        Assert.Null(player.CurrentSong);
+    }
+
+    [Fact]
     public async Task JamStartsIsJoinedByCodeOrInviteKeepsItsSettingsKicksAndEnds()
     {
         var ((hostApi, _), (guestApi, _), (thirdApi, thirdName)) = (await site.NewMemberAsync(), await site.NewMemberAsync(), await site.NewMemberAsync());

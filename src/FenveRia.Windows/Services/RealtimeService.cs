@@ -71,7 +71,7 @@ public sealed class RealtimeService : IDisposable
             _lastCommandId = command.Id;
             await _player.ExecuteRemoteCommandAsync(command.Type, command.Payload);
         }
-        if (status.ActiveDeviceToken.Length > 0 && status.ActiveDeviceToken != DeviceToken
+        if (status.ActiveDeviceToken.Length > 0 && status.ActiveDeviceToken != DeviceToken && Jam is not { Active: true, IsHost: false }
             && status.State is { Song: not null } state && state.UpdatedAt != _mirroredAt)
         {
             _mirroredAt = state.UpdatedAt;

@@ -19,7 +19,7 @@ public partial class App : Application
     public App()
     {
         InitializeComponent();
-        UnhandledException += (_, e) => LogCrash("App.UnhandledException", e.Exception);
+        UnhandledException += (_, e) => { LogCrash("App.UnhandledException", e.Exception); e.Handled = true; };
     }
 
     protected override void OnLaunched(LaunchActivatedEventArgs args)

@@ -282,6 +282,14 @@ public sealed partial class MainPage : Page
         await dialog.ShowAsync();
     }
 
+    // การแก้คิวส่งเพลง ตำแหน่ง และการเล่นที่ Jam รายงานล่าสุด ไม่ใช่ของตอนเปิดหน้าต่าง
+    private PlaybackSnapshot WithReportedPlayback(PlaybackSnapshot state)
+    {
+        if (_realtime.Jam.PlaybackState is { Song: not null } reported)
+            (state.Song, state.Index, state.Time, state.Playing) = (reported.Song, state.Queue.FindIndex(song => song.Id == reported.Song.Id), reported.Time, reported.Playing);
+        return state;
+    }
+
     private async void ShowJamPlaybackQueueAsync(object sender, RoutedEventArgs e)
     {
         if (_realtime.Jam is not { Active: true } jam)
@@ -301,7 +309,7 @@ public sealed partial class MainPage : Page
         async Task BroadcastQueueAsync()
         {
             jamState.UpdatedAt = DateTimeOffset.UtcNow.ToUnixTimeMilliseconds();
-            JamStatus sent = await _realtime.SendJamQueueStateAsync(jamState);
+            JamStatus sent = await _realtime.SendJamQueueStateAsync(WithReportedPlayback(jamState));
             jamState = sent.PlaybackState ?? jamState;
         }
 
