@@ -17,7 +17,12 @@ public static partial class LocalizationService
     {
         if (element is TextBlock textBlock)
         {
-            textBlock.Text = Translate(textBlock.Text, toEnglish);
+            // ตั้งค่าเฉพาะเมื่อคำแปลต่างไป เพื่อไม่ให้ Binding ของแถวในรายการหลุด
+            var translatedText = Translate(textBlock.Text, toEnglish);
+            if (translatedText != textBlock.Text)
+            {
+                textBlock.Text = translatedText;
+            }
         }
         else if (element is ContentControl { Content: string content } contentControl)
         {
