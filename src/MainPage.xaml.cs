@@ -285,7 +285,8 @@ public sealed partial class MainPage : Page
         if (e.ClickedItem is not PelveLix.Models.NotificationItem item) return;
         await ViewModel.MarkNotificationReadAsync(item.Id);
         if (string.IsNullOrWhiteSpace(item.Link)) return;
-        var target = new Uri(new Uri("https://www.fenveria.example/"), item.Link.TrimStart('/'));
+        var site = new Uri("https://www.fenveria.example/");
+        var target = new Uri(site, item.Link.TrimStart('/'));
         var query = ParseQuery(target.Query);
         query.TryGetValue("id", out var id);
         query.TryGetValue("name", out var name);
@@ -305,8 +306,9 @@ public sealed partial class MainPage : Page
         {
             await ViewModel.LoadPlaylistAsync(playlistId);
         }
-        else
+        else if (site.IsBaseOf(target))
         {
+            // เปิดในเบราว์เซอร์เฉพาะลิงก์ของเว็บ FenveRia
             await Launcher.LaunchUriAsync(target);
         }
     }

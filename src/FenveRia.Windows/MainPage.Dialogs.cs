@@ -74,6 +74,7 @@ public sealed partial class MainPage : Page
         if (!ViewModel.MotionEnabled)
         {
             transform.X = transform.Y = 0;
+            element.Visibility = Visibility.Visible;
             return;
         }
         var storyboard = new Storyboard();

@@ -108,6 +108,10 @@ public sealed partial class MainPage : Page
             catch (OperationCanceledException)
             {
             }
+            catch (Exception ex)
+            {
+                ShowInfo("Vellemex Connect", ex.Message);
+            }
             return;
         }
 
@@ -132,6 +136,10 @@ public sealed partial class MainPage : Page
         }
         catch (OperationCanceledException)
         {
+        }
+        catch (Exception ex)
+        {
+            ShowInfo("Vellemex Jam", ex.Message);
         }
     }
 
@@ -173,20 +181,29 @@ public sealed partial class MainPage : Page
         }
 
         UpdateSeekValue(slider, e);
-        if (_realtime.Jam.Active && !_realtime.Jam.IsHost)
+        try
         {
-            await _realtime.SendJamCommandAsync("seek", new { position = slider.Value });
+            if (_realtime.Jam.Active && !_realtime.Jam.IsHost)
+            {
+                await _realtime.SendJamCommandAsync("seek", new { position = slider.Value });
+            }
+            else if (IsRemoteConnectActive)
+            {
+                await _realtime.SendConnectCommandAsync("seek", new { position = slider.Value });
+            }
+            else
+            {
+                ViewModel.Player.SeekTo(slider.Value);
+            }
         }
-        else if (IsRemoteConnectActive)
+        catch (Exception ex)
         {
-            await _realtime.SendConnectCommandAsync("seek", new { position = slider.Value });
-        }
-        else
-        {
-            ViewModel.Player.SeekTo(slider.Value);
+            ShowInfo("FenveRia", ex.Message);
         }
         slider.ReleasePointerCapture(e.Pointer);
         _dragSeekSlider = null;
+        // ปิดโหมดลากของเครื่องนี้ด้วย เมื่อการเลื่อนไปเล่นที่อุปกรณ์อื่นหรือ Jam
+        ViewModel.Player.CancelSeek();
     }
 
     private void SeekPointerCanceled(object sender, PointerRoutedEventArgs e)

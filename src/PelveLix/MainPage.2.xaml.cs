@@ -193,9 +193,16 @@ public sealed partial class MainPage : Page
                     };
                     kickButton.Click += async (_, _) =>
                     {
-                        await _realtime.KickJamParticipantAsync(participant.Id);
-                        dialog?.Hide();
-                        OpenJam();
+                        try
+                        {
+                            await _realtime.KickJamParticipantAsync(participant.Id);
+                            dialog?.Hide();
+                            OpenJam();
+                        }
+                        catch (Exception exception)
+                        {
+                            await ShowMessageAsync("Vellemex Jam", exception.Message);
+                        }
                     };
                     Grid.SetColumn(kickButton, 1);
                     participantRow.Children.Add(kickButton);
@@ -347,12 +354,19 @@ public sealed partial class MainPage : Page
                 };
                 saveSettings.Click += async (_, _) =>
                 {
-                    await _realtime.SaveJamSettingsAsync(
-                        controls.IsOn,
-                        volume.IsOn,
-                        autoInvite.IsOn);
-                    dialog?.Hide();
-                    OpenJam();
+                    try
+                    {
+                        await _realtime.SaveJamSettingsAsync(
+                            controls.IsOn,
+                            volume.IsOn,
+                            autoInvite.IsOn);
+                        dialog?.Hide();
+                        OpenJam();
+                    }
+                    catch (Exception exception)
+                    {
+                        await ShowMessageAsync("Vellemex Jam", exception.Message);
+                    }
                 };
                 panel.Children.Add(controls);
                 panel.Children.Add(volume);
@@ -367,8 +381,15 @@ public sealed partial class MainPage : Page
             };
             leaveButton.Click += async (_, _) =>
             {
-                await _realtime.LeaveJamAsync();
-                dialog?.Hide();
+                try
+                {
+                    await _realtime.LeaveJamAsync();
+                    dialog?.Hide();
+                }
+                catch (Exception exception)
+                {
+                    await ShowMessageAsync("Vellemex Jam", exception.Message);
+                }
             };
             panel.Children.Add(leaveButton);
         }

@@ -19,6 +19,19 @@ public sealed class MainPageRulesTests
     }
 
     [Fact]
+    public void AGuestsJamQueueMoveKeepsTheIndexOnThePlayingSong()
+    {
+        var songs = Enumerable.Range(1, 4).Select(id => new PelveLix.Models.Song { Id = id }).ToList();
+        var state = new PelveLix.Models.PlaybackSnapshot { Queue = [.. songs], Index = 1 };
+        var editor = typeof(MainPage).GetNestedType("JamQueueEditor", System.Reflection.BindingFlags.NonPublic)!;
+        var jamEditor = Activator.CreateInstance(editor, [null, new PelveLix.Models.JamStatus(), state, () => Task.CompletedTask, () => { }])!;
+        editor.GetMethod("Move")!.Invoke(jamEditor, [songs[1], 1, 1]);
+        Assert.Equal((2, 2), (state.Index, state.Queue[2].Id));
+        editor.GetMethod("Move")!.Invoke(jamEditor, [songs[2], 1, 1]);
+        Assert.Equal((1, 2), (state.Index, state.Queue[1].Id));
+    }
+
+    [Fact]
     public void TheMainPageXamlTheProgramLoadsHasNoEventAttributeButEveryConnection()
     {
         var folder = new DirectoryInfo(AppContext.BaseDirectory);

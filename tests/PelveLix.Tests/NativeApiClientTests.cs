@@ -203,6 +203,17 @@ public sealed class LibraryTests(SiteFixture site)
     }
 
     [Fact]
+    public async Task ALikeOnASongsPageMarksItsDetailRow()
+    {
+        var (_, name) = await site.NewMemberAsync();
+        var vm = new MainPageViewModel(site.Client(), (PlayerService)RuntimeHelpers.GetUninitializedObject(typeof(PlayerService)));
+        await vm.LoginAsync(name, "password1");
+        await vm.LoadSongAsync(8);
+        await vm.ToggleLikeAsync(vm.SongDetailSongs[0]);
+        Assert.True(vm.SongDetailSongs[0].Liked, vm.ErrorMessage);
+    }
+
+    [Fact]
     public async Task PlaylistGainsASongAnAlbumAndLosesASong()
     {
         var (api, _) = await site.NewMemberAsync();
@@ -252,6 +263,16 @@ public sealed class SiteAnswerTests(SiteFixture site)
         Assert.Equal((HttpStatusCode.NotFound, "Album not found"), (missing.StatusCode, missing.Message));
         var guest = await Assert.ThrowsAsync<HttpRequestException>(() => site.Client().LibraryAsync());
         Assert.Equal((HttpStatusCode.Unauthorized, "Sign in to FenveRia first"), (guest.StatusCode, guest.Message));
+    }
+
+    [Fact]
+    public async Task TheSessionTokenGoesToTheSiteOnly()
+    {
+        var api = await site.SeededMemberAsync();
+        var create = typeof(NativeApiClient).GetMethod("CreateRequest", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)!;
+        HttpRequestMessage Request(string url) => (HttpRequestMessage)create.Invoke(api, [HttpMethod.Get, url])!;
+        Assert.NotNull(Request(site.Root + "media/songs/1.mp3").Headers.Authorization);
+        Assert.Null(Request("https://cdn.example.test/songs/1.mp3").Headers.Authorization);
     }
 
     [Fact]

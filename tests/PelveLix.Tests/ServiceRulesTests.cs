@@ -1,3 +1,5 @@
+using System.Reflection;
+using System.Runtime.CompilerServices;
 using System.Text.Json;
 using PelveLix.Models;
 using PelveLix.Services;
@@ -36,7 +38,7 @@ public sealed class ServiceRulesTests
     }
 
     [Fact]
-    public void PurgeDropsOldDownloadsThenTheOldestPastTheSizeLimit()
+    public void PurgeKeepsOldDownloadsWithinTheSizeLimitAndDropsTheOldestPastIt()
     {
         var root = Directory.CreateTempSubdirectory("pelvelix-albums-").FullName;
         string Write(string name, int bytes, double minutesAgo)
@@ -46,12 +48,27 @@ public sealed class ServiceRulesTests
             File.SetLastWriteTimeUtc(path, DateTime.UtcNow.AddMinutes(-minutesAgo));
             return path;
         }
+        var oldest = Write("song-4.mp3", 30, 120);
         var old = Write("song-1.mp3", 10, 90);
         var older = Write("song-2.mp3", 60, 3);
         var newest = Write("song-3.mp3", 60, 1);
         var mine = Write("cover.jpg", 10, 600);
-        new AlbumDownloadManager { LibraryRoot = root, RetentionMinutes = 60, MaxBytes = 100 }.Purge();
-        Assert.Equal([false, false, true, true], new[] { old, older, newest, mine }.Select(File.Exists));
+        new AlbumDownloadManager { LibraryRoot = root, RetentionMinutes = 60, MaxBytes = 130 }.Purge();
+        Assert.Equal([false, true, true, true, true], new[] { oldest, old, older, newest, mine }.Select(File.Exists));
         Directory.Delete(root, true);
+    }
+
+    [Fact]
+    public void AShuffledQueueGoesOnWhenTheLastSongEnds()
+    {
+        // PlayerService's constructor needs Windows: an uninitialized player with its queue set
+        var player = (PlayerService)RuntimeHelpers.GetUninitializedObject(typeof(PlayerService));
+        void Set(string field, object value) => typeof(PlayerService).GetField(field, BindingFlags.NonPublic | BindingFlags.Instance)!.SetValue(player, value);
+        Set("_queue", new List<Song> { new() { Id = 1 }, new() { Id = 2 }, new() { Id = 3 } });
+        Set("_index", 2);
+        Set("_autoplayNext", true);
+        player.RestoreShuffle(true);
+        typeof(PlayerService).GetMethod("HandleEnded", BindingFlags.NonPublic | BindingFlags.Instance)!.Invoke(player, null);
+        Assert.Contains(player.CurrentSong?.Id, new int?[] { 1, 2 });
     }
 }

@@ -4,7 +4,7 @@ namespace PelveLix.Services;
 
 /// <summary>
 /// The downloaded songs of albums in the library folder (files named song-{id}.*, as the song cache names them):
-/// Purge keeps them within the retention time and the size limit.
+/// Purge keeps those of the retention time, and the newest others within the size limit.
 /// </summary>
 public sealed class AlbumDownloadManager
 {
@@ -15,7 +15,7 @@ public sealed class AlbumDownloadManager
     public static string DefaultLibraryPath()
         => Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.MyMusic) is { Length: > 0 } music ? music : App.DataFolder, "FenveRia");
 
-    /// <summary>Deletes the downloads older than the retention time, then the oldest ones past the size limit.</summary>
+    /// <summary>Keeps the downloads of the retention time, then deletes the oldest ones past the size limit.</summary>
     public void Purge()
     {
         if (!Directory.Exists(LibraryRoot)) return;
@@ -23,7 +23,7 @@ public sealed class AlbumDownloadManager
         long kept = 0;
         foreach (var file in new DirectoryInfo(LibraryRoot).EnumerateFiles("song-*", SearchOption.AllDirectories).OrderByDescending(file => file.LastWriteTimeUtc))
         {
-            if (file.LastWriteTimeUtc >= cutoff && kept + file.Length <= MaxBytes)
+            if (file.LastWriteTimeUtc >= cutoff || kept + file.Length <= MaxBytes)
             {
                 kept += file.Length;
                 continue;

@@ -470,7 +470,7 @@ public sealed partial class PlayerService : ObservableObject, IDisposable
             _player.Play();
             return;
         }
-        if (_autoplayNext && _queue.Count > 0 && _index >= 0 && _index < _queue.Count - 1)
+        if (_autoplayNext && _queue.Count > 0 && _index >= 0 && (_index < _queue.Count - 1 || IsShuffleEnabled && _queue.Count > 1))
         {
             _index = IsShuffleEnabled && _queue.Count > 1 ? NextRandomIndex() : _index + 1;
             _ = PlayAsync(_queue[_index]);

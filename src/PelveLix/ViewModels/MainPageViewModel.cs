@@ -911,22 +911,22 @@ public partial class MainPageViewModel : ObservableObject
     public async Task<bool> UpdateCurrentPlaylistAsync(string name, string description)
     {
         if (CurrentPlaylistId < 1) return false;
+        int playlistId = CurrentPlaylistId;
         bool succeeded = false;
         await BusyAsync(async () =>
         {
-            var result = await _api.UpdatePlaylistAsync(CurrentPlaylistId, name.Trim(), description.Trim());
+            var result = await _api.UpdatePlaylistAsync(playlistId, name.Trim(), description.Trim());
             if (!result.Ok) throw new InvalidOperationException(result.Message);
-            CollectionTitle = name.Trim();
-            CollectionDescription = description.Trim();
-            var index = Playlists.ToList().FindIndex(item => item.Id == CurrentPlaylistId);
+            if (CurrentPlaylistId == playlistId) (CollectionTitle, CollectionDescription) = (name.Trim(), description.Trim());
+            var index = Playlists.ToList().FindIndex(item => item.Id == playlistId);
             if (index >= 0)
             {
                 var original = Playlists[index];
                 Playlists[index] = new Playlist
                 {
                     Id = original.Id,
-                    Title = CollectionTitle,
-                    Description = CollectionDescription,
+                    Title = name.Trim(),
+                    Description = description.Trim(),
                     Cover = original.Cover,
                     Tracks = original.Tracks
                 };
@@ -941,13 +941,14 @@ public partial class MainPageViewModel : ObservableObject
     public async Task<bool> UpdateCurrentPlaylistCoverAsync(string filePath)
     {
         if (CurrentPlaylistId < 1) return false;
+        int playlistId = CurrentPlaylistId;
         bool succeeded = false;
         await BusyAsync(async () =>
         {
-            var result = await _api.UploadPlaylistCoverAsync(CurrentPlaylistId, filePath);
+            var result = await _api.UploadPlaylistCoverAsync(playlistId, filePath);
             if (!result.Ok) throw new InvalidOperationException(result.Message);
-            CollectionCover = result.Cover;
-            var index = Playlists.ToList().FindIndex(item => item.Id == CurrentPlaylistId);
+            if (CurrentPlaylistId == playlistId) CollectionCover = result.Cover;
+            var index = Playlists.ToList().FindIndex(item => item.Id == playlistId);
             if (index >= 0)
             {
                 var original = Playlists[index];
@@ -1211,7 +1212,7 @@ public partial class MainPageViewModel : ObservableObject
 
     IEnumerable<Song> AllKnownSongs() => Quick.Concat(Popular).Concat(NewReleases).Concat(Recent)
         .Concat(SearchResults).Concat(CollectionSongs).Concat(PlaylistAddSearchResults)
-        .Concat(LibraryLiked).Concat(LibraryRecent).Distinct();
+        .Concat(LibraryLiked).Concat(LibraryRecent).Concat(SongDetailSongs).Concat(RelatedSongs).Distinct();
     IEnumerable<Album> AllKnownAlbums() => Albums.Concat(SearchAlbums).Concat(CollectionAlbums).Distinct();
     IEnumerable<Artist> AllKnownArtists() => Artists.Concat(SearchArtists).Distinct();
 

@@ -266,7 +266,8 @@ public sealed class NativeApiClient
     {
         var request = new HttpRequestMessage(method, url);
         var listenerToken = _tokens.Read();
-        if (!string.IsNullOrWhiteSpace(listenerToken))
+        // ส่งโทเคนเฉพาะไปยังเครื่องของเว็บ ไม่ส่งให้โฮสต์อื่นของไฟล์เพลง
+        if (!string.IsNullOrWhiteSpace(listenerToken) && request.RequestUri?.Authority == SiteRoot.Authority)
         {
             request.Headers.Authorization = new("Bearer", listenerToken);
             request.Headers.TryAddWithoutValidation("X-Native-Token", listenerToken);

@@ -103,6 +103,11 @@ namespace PelveLix
                     {
                         State.Queue.RemoveAt(index);
                         State.Queue.Insert(index + offset, queueSong);
+                        // ให้ Index ยังชี้เพลงที่กำลังเล่น เหมือนใน Remove
+                        State.Index = State.Index == index ? index + offset
+                            : State.Index > index && State.Index <= index + offset ? State.Index - 1
+                            : State.Index < index && State.Index >= index + offset ? State.Index + 1
+                            : State.Index;
                     }
                     await _save();
                     _refresh();

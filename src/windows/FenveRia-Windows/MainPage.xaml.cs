@@ -326,9 +326,13 @@ namespace PelveLix
                 throw new InvalidOperationException("เปิด Chrome ไม่สำเร็จ");
             }
 
-            var context = await listener.GetContextAsync();
+            // รอผลได้ไม่เกินอายุของ Google Login (10 นาที) แล้วปล่อยพอร์ต
+            var waiting = listener.GetContextAsync();
+            var finished = await Task.WhenAny(waiting, Task.Delay(TimeSpan.FromMinutes(10)));
             listener.Stop();
             listener.Close();
+            if (finished != waiting) return false;
+            var context = await waiting;
             BringToFrontCommand.Handle(context);
 
             string result = context.Request.QueryString["result"] ?? "error";

@@ -398,6 +398,7 @@ public sealed partial class MainPage : Page
                 await ShowMessageAsync("เปลี่ยนการเล่นซ้ำไม่สำเร็จ", error.Message);
             }
         };
+        Grid.SetColumn(repeatJam, 1);
         musicPanel.Children.Add(new Grid
         {
             ColumnSpacing = 8,
@@ -568,6 +569,9 @@ public sealed partial class MainPage : Page
                         }
                         catch (Exception error)
                         {
+                            // ส่งไม่สำเร็จ: สลับกลับให้ตรงกับคิวของ Jam
+                            (jamState.Queue[itemIndex], jamState.Queue[target]) =
+                                (jamState.Queue[target], jamState.Queue[itemIndex]);
                             await ShowMessageAsync("ย้ายเพลง " + name + " ไม่สำเร็จ", error.Message);
                         }
                     };
