@@ -35,8 +35,8 @@ public sealed class MainPageRulesTests
     public void TheMainPageXamlTheProgramLoadsHasNoEventAttributeButEveryConnection()
     {
         var folder = new DirectoryInfo(AppContext.BaseDirectory);
-        while (!File.Exists(Path.Combine(folder.FullName, "src", "FenveRia.Windows", "MainPage.xaml"))) folder = folder.Parent!;
-        var source = XDocument.Load(Path.Combine(folder.FullName, "src", "FenveRia.Windows", "MainPage.xaml"));
+        while (!File.Exists(Path.Combine(folder.FullName, "src", "MainPage.xaml"))) folder = folder.Parent!;
+        var source = XDocument.Load(Path.Combine(folder.FullName, "src", "MainPage.xaml"));
         var loaded = XDocument.Load(Path.Combine(AppContext.BaseDirectory, "MainPage.xaml"));
 
         Assert.True(EventAttributes(source).Count() > 200);

@@ -1,4 +1,5 @@
 using System.Windows.Input;
+using System.Net.Http;
 using System.Linq;
 using System.Security.Cryptography;
 using System.Text;
@@ -6,6 +7,7 @@ using System.Text.Json;
 using System.Text.Json.Serialization;
 using System.Net.Http.Json;
 using Microsoft.UI;
+using Microsoft.UI.Dispatching;
 using Microsoft.UI.Windowing;
 using Microsoft.UI.Xaml;
 using Microsoft.UI.Xaml.Controls;
@@ -13,6 +15,7 @@ using Microsoft.UI.Xaml.Controls.Primitives;
 using Microsoft.UI.Xaml.Input;
 using Microsoft.UI.Xaml.Media;
 using Microsoft.UI.Xaml.Media.Imaging;
+using Microsoft.UI.Xaml.Navigation;
 using Windows.ApplicationModel.DataTransfer;
 using Windows.Foundation;
 using Windows.Storage;
@@ -24,6 +27,10 @@ using WinRT.Interop;
 
 namespace PelveLix;
 
+/// <summary>
+/// MainPage serves as the main user interface for the music application, providing navigation, playback controls, 
+/// search functionality, and access to user library, playlists, settings, and notifications.
+/// </summary>
 public sealed partial class MainPage : Page
 {
     private CancellationTokenSource? _suggestCancellation;
