@@ -1106,8 +1106,8 @@ public partial class MainPageViewModel : ObservableObject
                         await LoadPlaylistAsync(entry.PlaylistId);
                     else if (entry.AlbumId > 0 && entry.ShareUrl.Contains("album.php", StringComparison.OrdinalIgnoreCase))
                         await LoadAlbumAsync(entry.AlbumId);
-                    else if (TryUrlValue(entry.ShareUrl, "song.php", "id", out var songId) && int.TryParse(songId, out var song))
-                        await LoadSongAsync(song);
+                    else if (TryUrlValue(entry.ShareUrl, "song.php", "id", out var songIdText) && int.TryParse(songIdText, out var songId))
+                        await LoadSongAsync(songId);
                     else if (TryUrlValue(entry.ShareUrl, "artist.php", "name", out var artist))
                         await LoadArtistAsync(artist);
                     else
