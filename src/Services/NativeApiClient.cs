@@ -80,7 +80,7 @@ public sealed class NativeApiClient
         await using var stream = File.OpenRead(filePath);
         using var content = new MultipartFormDataContent();
         using var file = new StreamContent(stream);
-        file.Headers.ContentType = new(AvatarContentType(filePath));
+        file.Headers.ContentType = new(ImageContentType(filePath));
         content.Add(file, "avatar", Path.GetFileName(filePath));
         request.Content = content;
         return await LocalizeAsync(Normalize(await SendAsync<ProfileMutationData>(request, token)), token);
@@ -148,7 +148,7 @@ public sealed class NativeApiClient
         using var content = new MultipartFormDataContent();
         content.Add(new StringContent(playlistId.ToString()), "playlistId");
         using var file = new StreamContent(stream);
-        file.Headers.ContentType = new(AvatarContentType(filePath));
+        file.Headers.ContentType = new(ImageContentType(filePath));
         content.Add(file, "cover", Path.GetFileName(filePath));
         request.Content = content;
         var result = await SendAsync<PlaylistCoverData>(request, token);
@@ -299,7 +299,7 @@ public sealed class NativeApiClient
         return Uri.TryCreate(value, UriKind.Absolute, out var absolute) ? absolute.ToString() : new Uri(SiteRoot, value.TrimStart('/')).ToString();
     }
 
-    private static string AvatarContentType(string path) => Path.GetExtension(path).ToLowerInvariant() switch
+    private static string ImageContentType(string path) => Path.GetExtension(path).ToLowerInvariant() switch
     {
         ".png" => "image/png",
         ".webp" => "image/webp",
