@@ -29,27 +29,27 @@ public sealed class NativeApiClient
     public async Task<BootstrapData> BootstrapAsync(CancellationToken token = default)
     {
         var data = Normalize(await GetAsync<BootstrapData>("bootstrap", new() { ["native_refresh"] = DateTimeOffset.UtcNow.ToUnixTimeMilliseconds().ToString() }, token, noCache: true));
-        await LocalizeAsync(data, token);
+        await CacheArtworkAsync(data, token);
         return data;
     }
 
     public async Task<SearchData> SearchAsync(string query, string type = "all", CancellationToken token = default)
     {
         var data = Normalize(await GetAsync<SearchData>("search", new() { ["q"] = query, ["type"] = type }, token));
-        await LocalizeAsync(data, token);
+        await CacheArtworkAsync(data, token);
         return data;
     }
     public async Task<CollectionData> AlbumAsync(int id, CancellationToken token = default)
-        => await LocalizeAsync(Normalize(await GetAsync<CollectionData>("album", new() { ["id"] = id.ToString() }, token)), token);
+        => await CacheArtworkAsync(Normalize(await GetAsync<CollectionData>("album", new() { ["id"] = id.ToString() }, token)), token);
     public async Task<CollectionData> ArtistAsync(string name, CancellationToken token = default)
-        => await LocalizeAsync(Normalize(await GetAsync<CollectionData>("artist", new() { ["name"] = name }, token)), token);
+        => await CacheArtworkAsync(Normalize(await GetAsync<CollectionData>("artist", new() { ["name"] = name }, token)), token);
     public async Task<CollectionData> PlaylistAsync(int id, CancellationToken token = default)
-        => await LocalizeAsync(Normalize(await GetAsync<CollectionData>("playlist", new() { ["id"] = id.ToString() }, token)), token);
+        => await CacheArtworkAsync(Normalize(await GetAsync<CollectionData>("playlist", new() { ["id"] = id.ToString() }, token)), token);
     public async Task<CollectionData> AllSongsAsync(CancellationToken token = default)
-        => await LocalizeAsync(Normalize(await GetAsync<CollectionData>("all_songs", null, token)), token);
+        => await CacheArtworkAsync(Normalize(await GetAsync<CollectionData>("all_songs", null, token)), token);
 
     public async Task<SongDetailData> SongAsync(int id, CancellationToken token = default)
-        => await LocalizeAsync(Normalize(await GetAsync<SongDetailData>("song", new() { ["id"] = id.ToString() }, token)), token);
+        => await CacheArtworkAsync(Normalize(await GetAsync<SongDetailData>("song", new() { ["id"] = id.ToString() }, token)), token);
 
     public async Task<SongLyricsData> LyricsAsync(int id, CancellationToken token = default)
     {
@@ -65,11 +65,11 @@ public sealed class NativeApiClient
         return response.Lyrics;
     }
     public async Task<LibraryData> LibraryAsync(CancellationToken token = default)
-        => await LocalizeAsync(Normalize(await GetAsync<LibraryData>("library", null, token)), token);
+        => await CacheArtworkAsync(Normalize(await GetAsync<LibraryData>("library", null, token)), token);
     public async Task<ProfileData> ProfileAsync(CancellationToken token = default)
-        => await LocalizeAsync(Normalize(await GetAsync<ProfileData>("profile", null, token)), token);
+        => await CacheArtworkAsync(Normalize(await GetAsync<ProfileData>("profile", null, token)), token);
     public async Task<ProfileMutationData> UpdateProfileAsync(string displayName, string email, CancellationToken token = default)
-        => await LocalizeAsync(Normalize(await PostAsync<ProfileMutationData>("profile_update", new { displayName, email }, token)), token);
+        => await CacheArtworkAsync(Normalize(await PostAsync<ProfileMutationData>("profile_update", new { displayName, email }, token)), token);
 
     public Task<ApiResult> UpdatePasswordAsync(string currentPassword, string newPassword, string confirmPassword, CancellationToken token = default)
         => PostAsync<ApiResult>("password_update", new { currentPassword, newPassword, confirmPassword }, token);
@@ -83,7 +83,7 @@ public sealed class NativeApiClient
         file.Headers.ContentType = new(ImageContentType(filePath));
         content.Add(file, "avatar", Path.GetFileName(filePath));
         request.Content = content;
-        return await LocalizeAsync(Normalize(await SendAsync<ProfileMutationData>(request, token)), token);
+        return await CacheArtworkAsync(Normalize(await SendAsync<ProfileMutationData>(request, token)), token);
     }
     public async Task<LoginData> LoginAsync(string identity, string password, CancellationToken token = default)
     {
@@ -320,7 +320,7 @@ public sealed class NativeApiClient
         }
         catch { }
     }
-    private async Task<BootstrapData> LocalizeAsync(BootstrapData data, CancellationToken token)
+    private async Task<BootstrapData> CacheArtworkAsync(BootstrapData data, CancellationToken token)
     {
         var songs = data.Home.Quick.Concat(data.Home.Popular).Concat(data.Home.NewReleases).Concat(data.Home.Recent).ToArray();
         var urls = songs.Select(item => item.Cover).Concat(data.Home.Albums.Select(item => item.Cover)).Concat(data.Home.Artists.Select(item => item.Cover)).Concat(data.Playlists.Select(item => item.Cover)).Append(data.Site.Logo).Append(data.Member?.Avatar);
@@ -334,7 +334,7 @@ public sealed class NativeApiClient
         return data;
     }
 
-    private async Task<SearchData> LocalizeAsync(SearchData data, CancellationToken token)
+    private async Task<SearchData> CacheArtworkAsync(SearchData data, CancellationToken token)
     {
         var suggestionSongs = data.Suggestions.Where(item => item.Song is not null).Select(item => item.Song!).ToArray();
         var urls = data.Songs.Select(item => item.Cover).Concat(data.Albums.Select(item => item.Cover)).Concat(data.Artists.Select(item => item.Cover)).Concat(data.Playlists.Select(item => item.Cover)).Concat(data.Suggestions.Select(item => item.Cover)).Concat(suggestionSongs.Select(item => item.Cover));
@@ -348,7 +348,7 @@ public sealed class NativeApiClient
         return data;
     }
 
-    private async Task<CollectionData> LocalizeAsync(CollectionData data, CancellationToken token)
+    private async Task<CollectionData> CacheArtworkAsync(CollectionData data, CancellationToken token)
     {
         var urls = data.Songs.Select(item => item.Cover).Concat(data.Albums.Select(item => item.Cover)).Append(data.Cover);
         var cached = await _artwork.CacheManyAsync(urls, token);
@@ -357,7 +357,7 @@ public sealed class NativeApiClient
         foreach (var album in data.Albums) album.Cover = Cached(cached, album.Cover);
         return data;
     }
-    private async Task<SongDetailData> LocalizeAsync(SongDetailData data, CancellationToken token)
+    private async Task<SongDetailData> CacheArtworkAsync(SongDetailData data, CancellationToken token)
     {
         var songs = data.AlbumSongs.Concat(data.Related).Append(data.Song).ToArray();
         var cached = await _artwork.CacheManyAsync(songs.Select(item => item.Cover).Append(data.Album?.Cover), token);
@@ -365,7 +365,7 @@ public sealed class NativeApiClient
         if (data.Album is not null) data.Album.Cover = Cached(cached, data.Album.Cover);
         return data;
     }
-    private async Task<LibraryData> LocalizeAsync(LibraryData data, CancellationToken token)
+    private async Task<LibraryData> CacheArtworkAsync(LibraryData data, CancellationToken token)
     {
         var songs = data.Liked.Concat(data.Recent).ToArray();
         var cached = await _artwork.CacheManyAsync(songs.Select(item => item.Cover).Concat(data.Playlists.Select(item => item.Cover)), token);
@@ -373,12 +373,12 @@ public sealed class NativeApiClient
         foreach (var playlist in data.Playlists) playlist.Cover = Cached(cached, playlist.Cover);
         return data;
     }
-    private async Task<ProfileData> LocalizeAsync(ProfileData data, CancellationToken token)
+    private async Task<ProfileData> CacheArtworkAsync(ProfileData data, CancellationToken token)
     {
         if (data.Member is not null) data.Member.Avatar = await _artwork.CacheAsync(data.Member.Avatar, token);
         return data;
     }
-    private async Task<ProfileMutationData> LocalizeAsync(ProfileMutationData data, CancellationToken token)
+    private async Task<ProfileMutationData> CacheArtworkAsync(ProfileMutationData data, CancellationToken token)
     {
         if (data.Member is not null) data.Member.Avatar = await _artwork.CacheAsync(data.Member.Avatar, token);
         return data;
