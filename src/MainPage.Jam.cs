@@ -57,7 +57,7 @@ public sealed partial class MainPage : Page
             PrimaryButtonText = "Start",
             DefaultButton = ContentDialogButton.Primary,
             RequestedTheme = ElementTheme.Dark,
-            Background = ForegroundBrush("BgmSurfaceHighBrush"),
+            Background = ResourceBrush("BgmSurfaceHighBrush"),
             CornerRadius = new CornerRadius(18),
         };
 
@@ -66,9 +66,9 @@ public sealed partial class MainPage : Page
             Header = "Jam name",
             PlaceholderText = "Saturday bunker set",
             Text = "BGM Jam",
-            Background = ForegroundBrush("BgmFieldBrush"),
-            Foreground = ForegroundBrush("BgmTextBrush"),
-            BorderBrush = ForegroundBrush("BgmLineBrush"),
+            Background = ResourceBrush("BgmFieldBrush"),
+            Foreground = ResourceBrush("BgmTextBrush"),
+            BorderBrush = ResourceBrush("BgmLineBrush"),
             CornerRadius = new CornerRadius(14),
         };
         panel.Children.Add(titleBox);
@@ -99,7 +99,7 @@ public sealed partial class MainPage : Page
             PrimaryButtonText = "Join",
             DefaultButton = ContentDialogButton.Primary,
             RequestedTheme = ElementTheme.Dark,
-            Background = ForegroundBrush("BgmSurfaceHighBrush"),
+            Background = ResourceBrush("BgmSurfaceHighBrush"),
             CornerRadius = new CornerRadius(18),
         };
 
@@ -112,9 +112,9 @@ public sealed partial class MainPage : Page
             {
                 Names = { new InputScopeName(InputScopeNameValue.Number) },
             },
-            Background = ForegroundBrush("BgmFieldBrush"),
-            Foreground = ForegroundBrush("BgmTextBrush"),
-            BorderBrush = ForegroundBrush("BgmLineBrush"),
+            Background = ResourceBrush("BgmFieldBrush"),
+            Foreground = ResourceBrush("BgmTextBrush"),
+            BorderBrush = ResourceBrush("BgmLineBrush"),
             CornerRadius = new CornerRadius(14),
         };
         if (ViewModel.SelectedSong is not null)
@@ -148,7 +148,7 @@ public sealed partial class MainPage : Page
             XamlRoot = Content.XamlRoot,
             Title = string.IsNullOrWhiteSpace(jam.Title) ? "Jam นี้" : jam.Title,
             RequestedTheme = ElementTheme.Dark,
-            Background = ForegroundBrush("BgmSurfaceHighBrush"),
+            Background = ResourceBrush("BgmSurfaceHighBrush"),
             PrimaryButtonText = "Done",
             DefaultButton = ContentDialogButton.Primary,
         };
@@ -168,15 +168,15 @@ public sealed partial class MainPage : Page
             {
                 messageLine.Children.Add(new Border
                 {
-                    Background = ForegroundBrush(coded ? "BgmInviteCodeBrush" : "BgmInviteClearBrush"),
+                    Background = ResourceBrush(coded ? "BgmInviteCodeBrush" : "BgmInviteClearBrush"),
                     CornerRadius = new CornerRadius(7),
                     Padding = new Thickness(8, 6, 8, 6),
                     Child = new TextBlock
                     {
                         Text = line,
                         Foreground = coded
-                            ? ForegroundBrush("BgmInviteBackgroundBrush")
-                            : ForegroundBrush("BgmTextBrush"),
+                            ? ResourceBrush("BgmInviteBackgroundBrush")
+                            : ResourceBrush("BgmTextBrush"),
                         FontWeight = coded ? FontWeights.Bold : FontWeights.Medium,
                         TextWrapping = TextWrapping.Wrap,
                     },
@@ -238,9 +238,9 @@ public sealed partial class MainPage : Page
         {
             Content = "Add music",
             MinHeight = 44,
-            Background = ForegroundBrush("BgmSurfaceLowestBrush"),
+            Background = ResourceBrush("BgmSurfaceLowestBrush"),
             Foreground = new SolidColorBrush(Color.FromArgb(255, 255, 166, 186)),
-            BorderBrush = ForegroundBrush("BgmLineBrush"),
+            BorderBrush = ResourceBrush("BgmLineBrush"),
             BorderThickness = new Thickness(1),
             HorizontalAlignment = HorizontalAlignment.Center,
             Width = 360,
@@ -257,9 +257,9 @@ public sealed partial class MainPage : Page
         {
             Content = "Leave Jam",
             MinHeight = 44,
-            Background = ForegroundBrush("BgmSurfaceLowestBrush"),
-            Foreground = ForegroundBrush("BgmDestructiveBrush"),
-            BorderBrush = ForegroundBrush("BgmLineBrush"),
+            Background = ResourceBrush("BgmSurfaceLowestBrush"),
+            Foreground = ResourceBrush("BgmDestructiveBrush"),
+            BorderBrush = ResourceBrush("BgmLineBrush"),
             BorderThickness = new Thickness(1),
             HorizontalAlignment = HorizontalAlignment.Center,
             Width = 360,
@@ -318,7 +318,7 @@ public sealed partial class MainPage : Page
             XamlRoot = Content.XamlRoot,
             Title = string.IsNullOrWhiteSpace(jam.Title) ? "Jam playback" : jam.Title,
             RequestedTheme = ElementTheme.Dark,
-            Background = ForegroundBrush("BgmSurfaceHighBrush"),
+            Background = ResourceBrush("BgmSurfaceHighBrush"),
             PrimaryButtonText = "Close",
             DefaultButton = ContentDialogButton.Primary,
         };
@@ -331,11 +331,11 @@ public sealed partial class MainPage : Page
             Content = jamState.Shuffle ? "สุ่ม: เปิด" : "สุ่ม",
             MinHeight = 44,
             Width = 103,
-            Background = ForegroundBrush(jamState.Shuffle ? "BgmEqualizerBrush" : "BgmSurfaceLowestBrush"),
+            Background = ResourceBrush(jamState.Shuffle ? "BgmEqualizerBrush" : "BgmSurfaceLowestBrush"),
             Foreground = jamState.Shuffle
-                ? ForegroundBrush("BgmInviteBackgroundBrush")
+                ? ResourceBrush("BgmInviteBackgroundBrush")
                 : new SolidColorBrush(Color.FromArgb(255, 255, 166, 186)),
-            BorderBrush = ForegroundBrush("BgmLineBrush"),
+            BorderBrush = ResourceBrush("BgmLineBrush"),
             BorderThickness = new Thickness(1),
             FontWeight = FontWeights.SemiBold,
             IsEnabled = canManageQueue,
@@ -366,9 +366,9 @@ public sealed partial class MainPage : Page
             Content = "เล่นซ้ำ: " + jamState.Repeat,
             MinHeight = 44,
             Width = 132,
-            Background = ForegroundBrush("BgmSurfaceLowestBrush"),
+            Background = ResourceBrush("BgmSurfaceLowestBrush"),
             Foreground = new SolidColorBrush(Color.FromArgb(255, 255, 166, 186)),
-            BorderBrush = ForegroundBrush("BgmLineBrush"),
+            BorderBrush = ResourceBrush("BgmLineBrush"),
             BorderThickness = new Thickness(1),
             FontWeight = FontWeights.SemiBold,
             IsEnabled = canManageQueue,
@@ -424,7 +424,7 @@ public sealed partial class MainPage : Page
             {
                 Padding = new Thickness(10),
                 ColumnSpacing = 8,
-                Background = ForegroundBrush("BgmSurfaceLowestBrush"),
+                Background = ResourceBrush("BgmSurfaceLowestBrush"),
                 ColumnDefinitions =
                 {
                     new ColumnDefinition { Width = new GridLength(1, GridUnitType.Star) },
@@ -442,13 +442,13 @@ public sealed partial class MainPage : Page
                         FontWeight = FontWeights.SemiBold,
                         Foreground = participant.IsHost
                             ? new SolidColorBrush(Color.FromArgb(255, 255, 166, 186))
-                            : ForegroundBrush("BgmTextBrush"),
+                            : ResourceBrush("BgmTextBrush"),
                     },
                     new TextBlock
                     {
                         Text = displayNameCurrentUser ? "You · connected" : "Connected",
                         FontSize = 10,
-                        Foreground = ForegroundBrush("BgmMutedBrush"),
+                        Foreground = ResourceBrush("BgmMutedBrush"),
                     },
                 },
             };
@@ -459,9 +459,9 @@ public sealed partial class MainPage : Page
                 {
                     Content = "Remove",
                     Padding = new Thickness(10, 6, 10, 6),
-                    Background = ForegroundBrush("BgmSurfaceHighBrush"),
-                    Foreground = ForegroundBrush("BgmDestructiveBrush"),
-                    BorderBrush = ForegroundBrush("BgmLineBrush"),
+                    Background = ResourceBrush("BgmSurfaceHighBrush"),
+                    Foreground = ResourceBrush("BgmDestructiveBrush"),
+                    BorderBrush = ResourceBrush("BgmLineBrush"),
                     BorderThickness = new Thickness(1),
                     FontSize = 10,
                     FontWeight = FontWeights.SemiBold,
@@ -535,15 +535,15 @@ public sealed partial class MainPage : Page
                             Text = queueSong.Title,
                             FontWeight = FontWeights.SemiBold,
                             Foreground = isCurrent
-                                ? ForegroundBrush("BgmEqualizerBrush")
-                                : ForegroundBrush("BgmTextBrush"),
+                                ? ResourceBrush("BgmEqualizerBrush")
+                                : ResourceBrush("BgmTextBrush"),
                             TextTrimming = TextTrimming.CharacterEllipsis,
                         },
                         new TextBlock
                         {
                             Text = isCurrent ? queueSong.Artist + " · กำลังเล่น" : queueSong.Artist,
                             FontSize = 10,
-                            Foreground = ForegroundBrush("BgmMutedBrush"),
+                            Foreground = ResourceBrush("BgmMutedBrush"),
                         },
                     },
                 };
@@ -611,7 +611,7 @@ public sealed partial class MainPage : Page
                 jamQueue.Children.Add(new TextBlock
                 {
                     Text = "Queue is empty · เพิ่มเพลงจากหน้าค้นหา",
-                    Foreground = ForegroundBrush("BgmMutedBrush"),
+                    Foreground = ResourceBrush("BgmMutedBrush"),
                 });
             }
         }
@@ -651,17 +651,17 @@ public sealed partial class MainPage : Page
             Text = title,
             FontSize = 18,
             FontWeight = Microsoft.UI.Text.FontWeights.Bold,
-            Foreground = ForegroundBrush("BgmTextBrush"),
+            Foreground = ResourceBrush("BgmTextBrush"),
         });
         panel.Children.Add(new TextBlock
         {
             Text = detail,
-            Foreground = ForegroundBrush("BgmMutedBrush"),
+            Foreground = ResourceBrush("BgmMutedBrush"),
             TextWrapping = TextWrapping.Wrap,
         });
         return panel;
     }
 
-    private static Brush ForegroundBrush(string key) =>
+    private static Brush ResourceBrush(string key) =>
         (Brush)Application.Current.Resources[key];
 }
