@@ -418,7 +418,7 @@ public sealed partial class MainPage : Page
         var participants = new StackPanel { Spacing = 6 };
         foreach (JamParticipant participant in jam.Participants)
         {
-            bool displayNameCurrentUser = ViewModel.Member is { } currentUser &&
+            bool isCurrentUser = ViewModel.Member is { } currentUser &&
                 participant.Id == currentUser.Id;
             var participantRow = new Grid
             {
@@ -446,7 +446,7 @@ public sealed partial class MainPage : Page
                     },
                     new TextBlock
                     {
-                        Text = displayNameCurrentUser ? "You · connected" : "Connected",
+                        Text = isCurrentUser ? "You · connected" : "Connected",
                         FontSize = 10,
                         Foreground = ResourceBrush("BgmMutedBrush"),
                     },
@@ -549,7 +549,7 @@ public sealed partial class MainPage : Page
                 };
                 row.Children.Add(text);
 
-                Button CreateMoveButton(string value, int target, string name)
+                Button CreateMoveButton(string value, int target, string direction)
                 {
                     var button = new Button
                     {
@@ -572,7 +572,7 @@ public sealed partial class MainPage : Page
                             // ส่งไม่สำเร็จ: สลับกลับให้ตรงกับคิวของ Jam
                             (jamState.Queue[itemIndex], jamState.Queue[target]) =
                                 (jamState.Queue[target], jamState.Queue[itemIndex]);
-                            await ShowMessageAsync("ย้ายเพลง " + name + " ไม่สำเร็จ", error.Message);
+                            await ShowMessageAsync("ย้ายเพลง " + direction + " ไม่สำเร็จ", error.Message);
                         }
                     };
                     return button;
