@@ -183,9 +183,9 @@ namespace PelveLix
             var dialog = new ContentDialog { Title = "เพิ่มเพลงใน Playlist", Content = selector, PrimaryButtonText = "เพิ่ม", CloseButtonText = "ยกเลิก", XamlRoot = XamlRoot };
             if (await dialog.ShowAsync() == ContentDialogResult.Primary && selector.SelectedIndex >= 0 && selector.SelectedIndex < ViewModel.Playlists.Count)
             {
-                await ViewModel.AddToPlaylistAsync(ViewModel.Playlists[selector.SelectedIndex], song); var (success, errorMessage) = (!ViewModel.HasError, ViewModel.ErrorMessage);
-                if (success) await RefreshPlaylistCacheAsync(song.Id);
-                else ShowInfo("ยังเพิ่มเพลงไม่สำเร็จ", errorMessage);
+                await ViewModel.AddToPlaylistAsync(ViewModel.Playlists[selector.SelectedIndex], song);
+                if (!ViewModel.HasError) await RefreshPlaylistCacheAsync(song.Id);
+                else ShowInfo("ยังเพิ่มเพลงไม่สำเร็จ", ViewModel.ErrorMessage);
             }
         }
 

@@ -23,8 +23,7 @@ public sealed partial class MainPage : Page
 
     private async void SearchAsync(object sender, RoutedEventArgs e)
     {
-        string category = (sender as FrameworkElement)?.Tag?.ToString() ?? "all";
-        await ViewModel.SearchAsync(category);
+        await ViewModel.SearchAsync((sender as FrameworkElement)?.Tag?.ToString() ?? "all");
     }
 
     // กรณีผู้ใช้ยังไม่ล็อกอินจะพาไปหน้าล็อกอิน
