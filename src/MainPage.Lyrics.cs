@@ -145,7 +145,7 @@ public sealed partial class MainPage : Page
             if (e.PropertyName != nameof(ViewModel.IsAuthenticated)) return;
             DispatcherQueue.TryEnqueue(() => LoadCurrentSong(true));
         }
-        void SetLyricsVisible(bool visible)
+        void SetLoadingVisible(bool visible)
         {
             if (closed) return;
             loading.IsActive = visible;
@@ -160,7 +160,7 @@ public sealed partial class MainPage : Page
             if (closed || song == null) return;
             if (!ViewModel.IsAuthenticated)
             {
-                SetLyricsVisible(false);
+                SetLoadingVisible(false);
                 lyrics.Text = "";
                 status.Text = "กรุณาเข้าสู่ระบบเพื่อดูเนื้อเพลง";
                 status.Visibility = Visibility.Visible;
@@ -239,7 +239,7 @@ public sealed partial class MainPage : Page
                 ended.Dispose();
             }
         }
-        dialog.PrimaryButtonClick += (command, buttonEventArgs) =>
+        dialog.PrimaryButtonClick += (_, _) =>
         {
             _ = BeginLoadAsync(ViewModel.Player.CurrentSong);
         };
