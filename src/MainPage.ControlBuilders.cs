@@ -111,7 +111,7 @@ public sealed partial class MainPage : Page
     {
         public object Convert(object value, Type targetType, object parameter, string language)
         {
-            return value is bool flag && flag ? Visibility.Visible : Visibility.Collapsed;
+            return value is bool visible && visible ? Visibility.Visible : Visibility.Collapsed;
         }
 
         public object ConvertBack(object value, Type targetType, object parameter, string language)
