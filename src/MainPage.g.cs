@@ -1,8 +1,8 @@
 #pragma warning disable 1591
 //------------------------------------------------------------------------------
 //  Written by hand in the style of the XAML compiler's MainPage.g.cs, which cannot run on Linux: the page's
-//  Connect and GetBindingConnector for the connection ids of MainPage.xaml, and what the first commit's pieces of
-//  its x:Bind classes lack (MainPage_obj1_Bindings' members and tracking, MainPage_obj17_Bindings, MainPage_obj189_Bindings).
+//  Connect and GetBindingConnector for the connection ids of MainPage.xaml, and the members of its x:Bind classes
+//  that the other MainPage.*.g.cs files do not hold (MainPage_obj1_Bindings' members and tracking, MainPage_obj17_Bindings, MainPage_obj189_Bindings).
 //------------------------------------------------------------------------------
 
 namespace PelveLix
