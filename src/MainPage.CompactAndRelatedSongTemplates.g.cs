@@ -458,7 +458,7 @@ namespace PelveLix
             {
                 if ((phase & (NOT_PHASED | DATA_CHANGED | (1 << 0))) != 0)
                 {
-                    XamlBindingSetters.Set_Microsoft_UI_Xaml_Media_ImageBrush_ImageSource(this.obj111, (global::Microsoft.UI.Xaml.Media.ImageSource)((global::Microsoft.UI.Xaml.Data.IValueConverter)LookupConverter("BgmArtworkConverter")).Convert(obj, typeof(global::Microsoft.UI.Xaml.Media.ImageSource), null, null), null);
+                    XamlBindingSetters.Set_Microsoft_UI_Xaml_Media_ImageBrush_ImageSource(this.obj111, (global::Microsoft.UI.Xaml.Media.ImageSource)LookupConverter("BgmArtworkConverter").Convert(obj, typeof(global::Microsoft.UI.Xaml.Media.ImageSource), null, null), null);
                 }
             }
             private void Update_TrackNumber(global::System.Int32 obj, int phase)

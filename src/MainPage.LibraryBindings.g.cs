@@ -56,9 +56,9 @@ namespace PelveLix
             {
                 if ((phase & ((1 << 0) | (1 << 30) | (1 << 31))) != 0)
                 {
-                    MainPage.XamlBindingSetters.Set_Microsoft_UI_Xaml_Media_ImageBrush_ImageSource(this.obj241, (global::Microsoft.UI.Xaml.Media.ImageSource)(object)this.LookupConverter("BgmArtworkConverter").Convert((object)obj, typeof(global::Microsoft.UI.Xaml.Media.ImageSource), (object)null, (global::System.String)null), null);
-                    MainPage.XamlBindingSetters.Set_Microsoft_UI_Xaml_Media_ImageBrush_ImageSource(this.obj391, (global::Microsoft.UI.Xaml.Media.ImageSource)(object)this.LookupConverter("BgmArtworkConverter").Convert((object)obj, typeof(global::Microsoft.UI.Xaml.Media.ImageSource), (object)null, (global::System.String)null), null);
-                    MainPage.XamlBindingSetters.Set_Microsoft_UI_Xaml_Media_ImageBrush_ImageSource(this.obj413, (global::Microsoft.UI.Xaml.Media.ImageSource)(object)this.LookupConverter("BgmArtworkConverter").Convert((object)obj, typeof(global::Microsoft.UI.Xaml.Media.ImageSource), (object)null, (global::System.String)null), null);
+                    MainPage.XamlBindingSetters.Set_Microsoft_UI_Xaml_Media_ImageBrush_ImageSource(this.obj241, (global::Microsoft.UI.Xaml.Media.ImageSource)this.LookupConverter("BgmArtworkConverter").Convert(obj, typeof(global::Microsoft.UI.Xaml.Media.ImageSource), null, null), null);
+                    MainPage.XamlBindingSetters.Set_Microsoft_UI_Xaml_Media_ImageBrush_ImageSource(this.obj391, (global::Microsoft.UI.Xaml.Media.ImageSource)this.LookupConverter("BgmArtworkConverter").Convert(obj, typeof(global::Microsoft.UI.Xaml.Media.ImageSource), null, null), null);
+                    MainPage.XamlBindingSetters.Set_Microsoft_UI_Xaml_Media_ImageBrush_ImageSource(this.obj413, (global::Microsoft.UI.Xaml.Media.ImageSource)this.LookupConverter("BgmArtworkConverter").Convert(obj, typeof(global::Microsoft.UI.Xaml.Media.ImageSource), null, null), null);
                 }
             }
             private void Update_ViewModel_Notifications(global::System.Collections.ObjectModel.ObservableCollection<global::PelveLix.Models.NotificationItem> obj, int phase)
@@ -405,8 +405,8 @@ namespace PelveLix
             {
                 if ((phase & ((1 << 0) | (1 << 30) | (1 << 31))) != 0)
                 {
-                    MainPage.XamlBindingSetters.Set_Microsoft_UI_Xaml_Media_ImageBrush_ImageSource(this.obj331, (global::Microsoft.UI.Xaml.Media.ImageSource)(object)this.LookupConverter("BgmArtworkConverter").Convert((object)obj, typeof(global::Microsoft.UI.Xaml.Media.ImageSource), (object)null, (global::System.String)null), null);
-                    MainPage.XamlBindingSetters.Set_Microsoft_UI_Xaml_Media_ImageBrush_ImageSource(this.obj342, (global::Microsoft.UI.Xaml.Media.ImageSource)(object)this.LookupConverter("BgmArtworkConverter").Convert((object)obj, typeof(global::Microsoft.UI.Xaml.Media.ImageSource), (object)null, (global::System.String)null), null);
+                    MainPage.XamlBindingSetters.Set_Microsoft_UI_Xaml_Media_ImageBrush_ImageSource(this.obj331, (global::Microsoft.UI.Xaml.Media.ImageSource)this.LookupConverter("BgmArtworkConverter").Convert(obj, typeof(global::Microsoft.UI.Xaml.Media.ImageSource), null, null), null);
+                    MainPage.XamlBindingSetters.Set_Microsoft_UI_Xaml_Media_ImageBrush_ImageSource(this.obj342, (global::Microsoft.UI.Xaml.Media.ImageSource)this.LookupConverter("BgmArtworkConverter").Convert(obj, typeof(global::Microsoft.UI.Xaml.Media.ImageSource), null, null), null);
                 }
             }
             private void Update_ViewModel_CollectionSubtitle(global::System.String obj, int phase)
