@@ -344,8 +344,7 @@ namespace PelveLix
                     this.localResources = element.Resources;
                     this.converterLookupRoot = null;
                 }
-                var component = localResources.ContainsKey(key) ? localResources[key] : global::Microsoft.UI.Xaml.Application.Current.Resources[key];
-                return (global::Microsoft.UI.Xaml.Data.IValueConverter)component;
+                return (global::Microsoft.UI.Xaml.Data.IValueConverter) (localResources.ContainsKey(key) ? localResources[key] : global::Microsoft.UI.Xaml.Application.Current.Resources[key]);
             }
             
 
