@@ -229,12 +229,12 @@ namespace PelveLix
                 this.bindingsTracking.UpdateChildListeners_(obj);
                 if (obj != null)
                 {
-                    if((phase & ((int)(-2147483648) | (int)(0x1))) != 0)
+                    if((phase & (NOT_PHASED | (1 << 0))) != 0)
                     {
                         this.Update_Title(obj.Title, phase);
                         this.Update_DetailSummary(obj.DetailSummary, phase);
                     }
-                    if((phase & ((int)(-2147483648) | (int)(1073741824) | (int)(0x1))) != 0)
+                    if((phase & (NOT_PHASED | DATA_CHANGED | (1 << 0))) != 0)
                     {
                         this.Update_Cover(obj.Cover, phase);
                     }
@@ -242,21 +242,21 @@ namespace PelveLix
             }
             private void Update_Title(string obj, int phase)
             {
-                if((phase & ((int)(-2147483648) | (int)(0x1))) != 0)
+                if((phase & (NOT_PHASED | (1 << 0))) != 0)
                 {
                     XamlBindingSetters.Set_Microsoft_UI_Xaml_Controls_TextBlock_Text(this.obj25, obj, null);
                 }
             }
             private void Update_DetailSummary(string obj, int phase)
             {
-                if((phase & ((int)(-2147483648) | (int)(0x1))) != 0)
+                if((phase & (NOT_PHASED | (1 << 0))) != 0)
                 {
                     XamlBindingSetters.Set_Microsoft_UI_Xaml_Controls_TextBlock_Text(this.obj26, obj, null);
                 }
             }
             private void Update_Cover(string obj, int phase)
             {
-                if((phase & ((int)(-2147483648) | (int)(1073741824) | (int)(0x1))) != 0)
+                if((phase & (NOT_PHASED | DATA_CHANGED | (1 << 0))) != 0)
                 {
                     XamlBindingSetters.Set_Microsoft_UI_Xaml_Media_ImageBrush_ImageSource(this.obj27, (global::Microsoft.UI.Xaml.Media.ImageSource)LookupConverter("BgmArtworkConverter").Convert(obj, typeof(global::Microsoft.UI.Xaml.Media.ImageSource), null, null), null);
                 }
@@ -342,28 +342,28 @@ namespace PelveLix
         {
             private void Update_IsEqualizerVisible_Cast_IsEqualizerVisible_To_Visibility(global::Microsoft.UI.Xaml.Visibility obj, int phase)
             {
-                if((phase & ((int)(-2147483648) | (int)(1073741824) | (int)(0x1))) != 0)
+                if((phase & (NOT_PHASED | DATA_CHANGED | (1 << 0))) != 0)
                 {
                     XamlBindingSetters.Set_Microsoft_UI_Xaml_UIElement_Visibility(this.obj20, obj);
                 }
             }
             private void Update_IsPlaybackActive(bool obj, int phase)
             {
-                if((phase & ((int)(-2147483648) | (int)(1073741824) | (int)(0x1))) != 0)
+                if((phase & (NOT_PHASED | DATA_CHANGED | (1 << 0))) != 0)
                 {
                     XamlBindingSetters.Set_PelveLix_Controls_EqualizerIndicator_IsActive(this.obj20, obj);
                 }
             }
             private void Update_PlayGlyph(string obj, int phase)
             {
-                if((phase & ((int)(-2147483648) | (int)(1073741824) | (int)(0x1))) != 0)
+                if((phase & (NOT_PHASED | DATA_CHANGED | (1 << 0))) != 0)
                 {
                     XamlBindingSetters.Set_Microsoft_UI_Xaml_Controls_FontIcon_Glyph(this.obj21, obj, null);
                 }
             }
             private void Update_Cover(string obj, int phase)
             {
-                if((phase & ((int)(-2147483648) | (int)(1073741824) | (int)(0x1))) != 0)
+                if((phase & (NOT_PHASED | DATA_CHANGED | (1 << 0))) != 0)
                 {
                     XamlBindingSetters.Set_Microsoft_UI_Xaml_Media_ImageBrush_ImageSource(this.obj22, (global::Microsoft.UI.Xaml.Media.ImageSource)LookupConverter("BgmArtworkConverter").Convert(obj, typeof(global::Microsoft.UI.Xaml.Media.ImageSource), null, null), null);
                 }
@@ -727,16 +727,16 @@ namespace PelveLix
                 this.bindingsTracking.UpdateChildListeners_(obj);
                 if (obj != null)
                 {
-                    if((phase & ((int)(-2147483648) | (int)(1073741824) | (int)(0x1))) != 0)
+                    if((phase & (NOT_PHASED | DATA_CHANGED | (1 << 0))) != 0)
                     {
                         this.Update_CardBackground(obj.CardBackground, phase);
                     }
-                    if((phase & ((int)(-2147483648) | (int)(0x1))) != 0)
+                    if((phase & (NOT_PHASED | (1 << 0))) != 0)
                     {
                         this.Update_Title(obj.Title, phase);
                         this.Update_Artist(obj.Artist, phase);
                     }
-                    if((phase & ((int)(-2147483648) | (int)(1073741824) | (int)(0x1))) != 0)
+                    if((phase & (NOT_PHASED | DATA_CHANGED | (1 << 0))) != 0)
                     {
                         this.Update_PlayActionOpacity(obj.PlayActionOpacity, phase);
                         this.Update_IsPlayActionAvailable(obj.IsPlayActionAvailable, phase);
@@ -749,7 +749,7 @@ namespace PelveLix
             }
             private void Update_CardBackground(string obj, int phase)
             {
-                if((phase & ((int)(-2147483648) | (int)(1073741824) | (int)(0x1))) != 0)
+                if((phase & (NOT_PHASED | DATA_CHANGED | (1 << 0))) != 0)
                 {
                     if (obj29.Target as global::Microsoft.UI.Xaml.Controls.Border != null)
                     {
@@ -759,63 +759,63 @@ namespace PelveLix
             }
             private void Update_Title(string obj, int phase)
             {
-                if((phase & ((int)(-2147483648) | (int)(0x1))) != 0)
+                if((phase & (NOT_PHASED | (1 << 0))) != 0)
                 {
                     XamlBindingSetters.Set_Microsoft_UI_Xaml_Controls_TextBlock_Text(this.obj30, obj, null);
                 }
             }
             private void Update_Artist(string obj, int phase)
             {
-                if((phase & ((int)(-2147483648) | (int)(0x1))) != 0)
+                if((phase & (NOT_PHASED | (1 << 0))) != 0)
                 {
                     XamlBindingSetters.Set_Microsoft_UI_Xaml_Controls_TextBlock_Text(this.obj31, obj, null);
                 }
             }
             private void Update_PlayActionOpacity(double obj, int phase)
             {
-                if((phase & ((int)(-2147483648) | (int)(1073741824) | (int)(0x1))) != 0)
+                if((phase & (NOT_PHASED | DATA_CHANGED | (1 << 0))) != 0)
                 {
                     XamlBindingSetters.Set_Microsoft_UI_Xaml_UIElement_Opacity(this.obj32, obj);
                 }
             }
             private void Update_IsPlayActionAvailable(bool obj, int phase)
             {
-                if((phase & ((int)(-2147483648) | (int)(1073741824) | (int)(0x1))) != 0)
+                if((phase & (NOT_PHASED | DATA_CHANGED | (1 << 0))) != 0)
                 {
                     XamlBindingSetters.Set_Microsoft_UI_Xaml_UIElement_IsHitTestVisible(this.obj32, obj);
                 }
             }
             private void Update_IsEqualizerVisible(bool obj, int phase)
             {
-                if((phase & ((int)(-2147483648) | (int)(1073741824) | (int)(0x1))) != 0)
+                if((phase & (NOT_PHASED | DATA_CHANGED | (1 << 0))) != 0)
                 {
                     this.Update_IsEqualizerVisible_Cast_IsEqualizerVisible_To_Visibility((obj) ? global::Microsoft.UI.Xaml.Visibility.Visible : global::Microsoft.UI.Xaml.Visibility.Collapsed, phase);
                 }
             }
             private void Update_IsEqualizerVisible_Cast_IsEqualizerVisible_To_Visibility(global::Microsoft.UI.Xaml.Visibility obj, int phase)
             {
-                if((phase & ((int)(-2147483648) | (int)(1073741824) | (int)(0x1))) != 0)
+                if((phase & (NOT_PHASED | DATA_CHANGED | (1 << 0))) != 0)
                 {
                     XamlBindingSetters.Set_Microsoft_UI_Xaml_UIElement_Visibility(this.obj33, obj);
                 }
             }
             private void Update_IsPlaybackActive(bool obj, int phase)
             {
-                if((phase & ((int)(-2147483648) | (int)(1073741824) | (int)(0x1))) != 0)
+                if((phase & (NOT_PHASED | DATA_CHANGED | (1 << 0))) != 0)
                 {
                     XamlBindingSetters.Set_PelveLix_Controls_EqualizerIndicator_IsActive(this.obj33, obj);
                 }
             }
             private void Update_PlayGlyph(string obj, int phase)
             {
-                if((phase & ((int)(-2147483648) | (int)(1073741824) | (int)(0x1))) != 0)
+                if((phase & (NOT_PHASED | DATA_CHANGED | (1 << 0))) != 0)
                 {
                     XamlBindingSetters.Set_Microsoft_UI_Xaml_Controls_FontIcon_Glyph(this.obj34, obj, null);
                 }
             }
             private void Update_Cover(string obj, int phase)
             {
-                if((phase & ((int)(-2147483648) | (int)(1073741824) | (int)(0x1))) != 0)
+                if((phase & (NOT_PHASED | DATA_CHANGED | (1 << 0))) != 0)
                 {
                     XamlBindingSetters.Set_Microsoft_UI_Xaml_Media_ImageBrush_ImageSource(this.obj35, (global::Microsoft.UI.Xaml.Media.ImageSource)LookupConverter("BgmArtworkConverter").Convert(obj, typeof(global::Microsoft.UI.Xaml.Media.ImageSource), null, null), null);
                 }

@@ -3404,15 +3404,15 @@ namespace PelveLix
                 this.bindingsTracking.UpdateChildListeners_(obj);
                 if (obj != null)
                 {
-                    if((phase & ((int)(-2147483648) | (int)(1073741824) | (int)(0x1))) != 0)
+                    if((phase & (NOT_PHASED | DATA_CHANGED | (1 << 0))) != 0)
                     {
                         this.Update_CardBackground(obj.CardBackground, phase);
                     }
-                    if((phase & ((int)(-2147483648) | (int)(0x1))) != 0)
+                    if((phase & (NOT_PHASED | (1 << 0))) != 0)
                     {
                         this.Update_Name(obj.Name, phase);
                     }
-                    if((phase & ((int)(-2147483648) | (int)(1073741824) | (int)(0x1))) != 0)
+                    if((phase & (NOT_PHASED | DATA_CHANGED | (1 << 0))) != 0)
                     {
                         this.Update_PlayActionOpacity(obj.PlayActionOpacity, phase);
                         this.Update_IsPlayActionAvailable(obj.IsPlayActionAvailable, phase);
@@ -3425,7 +3425,7 @@ namespace PelveLix
             }
             private void Update_CardBackground(string obj, int phase)
             {
-                if((phase & ((int)(-2147483648) | (int)(1073741824) | (int)(0x1))) != 0)
+                if((phase & (NOT_PHASED | DATA_CHANGED | (1 << 0))) != 0)
                 {
                     if (obj17.Target as global::Microsoft.UI.Xaml.Controls.Border != null)
                     {
@@ -3435,28 +3435,28 @@ namespace PelveLix
             }
             private void Update_Name(string obj, int phase)
             {
-                if((phase & ((int)(-2147483648) | (int)(0x1))) != 0)
+                if((phase & (NOT_PHASED | (1 << 0))) != 0)
                 {
                     XamlBindingSetters.Set_Microsoft_UI_Xaml_Controls_TextBlock_Text(this.obj18, obj, null);
                 }
             }
             private void Update_PlayActionOpacity(double obj, int phase)
             {
-                if((phase & ((int)(-2147483648) | (int)(1073741824) | (int)(0x1))) != 0)
+                if((phase & (NOT_PHASED | DATA_CHANGED | (1 << 0))) != 0)
                 {
                     XamlBindingSetters.Set_Microsoft_UI_Xaml_UIElement_Opacity(this.obj19, obj);
                 }
             }
             private void Update_IsPlayActionAvailable(bool obj, int phase)
             {
-                if((phase & ((int)(-2147483648) | (int)(1073741824) | (int)(0x1))) != 0)
+                if((phase & (NOT_PHASED | DATA_CHANGED | (1 << 0))) != 0)
                 {
                     XamlBindingSetters.Set_Microsoft_UI_Xaml_UIElement_IsHitTestVisible(this.obj19, obj);
                 }
             }
             private void Update_IsEqualizerVisible(bool obj, int phase)
             {
-                if((phase & ((int)(-2147483648) | (int)(1073741824) | (int)(0x1))) != 0)
+                if((phase & (NOT_PHASED | DATA_CHANGED | (1 << 0))) != 0)
                 {
                     this.Update_IsEqualizerVisible_Cast_IsEqualizerVisible_To_Visibility((obj) ? global::Microsoft.UI.Xaml.Visibility.Visible : global::Microsoft.UI.Xaml.Visibility.Collapsed, phase);
                 }
