@@ -148,7 +148,7 @@ namespace PelveLix
                     default:
                         break;
                 }
-                Update_(global::WinRT.CastExtensions.As<global::PelveLix.Models.Album>(item), 1 << (int)phase);
+                Update_(global::WinRT.CastExtensions.As<global::PelveLix.Models.Album>(item), 1 << phase);
             }
     
             /// <summary>
@@ -646,7 +646,7 @@ namespace PelveLix
                     default:
                         break;
                 }
-                Update_(global::WinRT.CastExtensions.As<global::PelveLix.Models.Album>(item), 1 << (int)phase);
+                Update_(global::WinRT.CastExtensions.As<global::PelveLix.Models.Album>(item), 1 << phase);
             }
     
             /// <summary>

@@ -290,7 +290,7 @@ namespace PelveLix
                     initialized = true;
                 }
 
-                Update_((global::PelveLix.Models.Song)item, 1 << (int)phase);
+                Update_((global::PelveLix.Models.Song)item, 1 << phase);
             }
 
             public void Recycle()
@@ -779,7 +779,7 @@ namespace PelveLix
                     initialized = true;
                 }
 
-                Update_((global::PelveLix.Models.Song)item, 1 << (int)phase);
+                Update_((global::PelveLix.Models.Song)item, 1 << phase);
             }
 
             public void Recycle()

@@ -222,7 +222,7 @@ namespace PelveLix
                     }
                     initialized = true;
                 }
-                Update_((global::PelveLix.Models.Song) item, 1 << (int)phase);
+                Update_((global::PelveLix.Models.Song) item, 1 << phase);
             }
 
             /// <summary>
@@ -555,7 +555,7 @@ namespace PelveLix
                     }
                     initialized = true;
                 }
-                Update_((global::PelveLix.Models.Song) item, 1 << (int)phase);
+                Update_((global::PelveLix.Models.Song) item, 1 << phase);
             }
 
             /// <summary>

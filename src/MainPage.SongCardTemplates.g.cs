@@ -188,7 +188,7 @@ namespace PelveLix
                         break;
 
                 }
-                Update_(global::WinRT.CastExtensions.As<global::PelveLix.Models.Song>(item), (1 << (int)phase));
+                Update_(global::WinRT.CastExtensions.As<global::PelveLix.Models.Song>(item), (1 << phase));
                 
             }
 
@@ -657,7 +657,7 @@ namespace PelveLix
                         break;
 
                 }
-                Update_(global::WinRT.CastExtensions.As<global::PelveLix.Models.Song>(item), (1 << (int)phase));
+                Update_(global::WinRT.CastExtensions.As<global::PelveLix.Models.Song>(item), (1 << phase));
                 
             }
 

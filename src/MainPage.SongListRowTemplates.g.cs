@@ -115,7 +115,7 @@ namespace PelveLix
                     initialized = true;
                 }
                 
-                Update_(global::WinRT.CastExtensions.As<global::PelveLix.Models.Song>(item), 1 << (int)phase);
+                Update_(global::WinRT.CastExtensions.As<global::PelveLix.Models.Song>(item), 1 << phase);
             }
             
             public void Recycle()
@@ -611,7 +611,7 @@ namespace PelveLix
                     initialized = true;
                 }
                 
-                Update_(global::WinRT.CastExtensions.As<global::PelveLix.Models.Song>(item), 1 << (int)phase);
+                Update_(global::WinRT.CastExtensions.As<global::PelveLix.Models.Song>(item), 1 << phase);
             }
             
             public void Recycle()

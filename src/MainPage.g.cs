@@ -3335,7 +3335,7 @@ namespace PelveLix
                     default:
                         break;
                 }
-                Update_(global::WinRT.CastExtensions.As<global::PelveLix.Models.Artist>(item), 1 << (int)phase);
+                Update_(global::WinRT.CastExtensions.As<global::PelveLix.Models.Artist>(item), 1 << phase);
             }
 
             public void Recycle()
