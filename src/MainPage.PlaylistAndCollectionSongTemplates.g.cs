@@ -95,10 +95,9 @@ namespace PelveLix
                     MainPage.MainPage_obj46_Bindings bindings = TryGetBindingObject();
                     if (bindings != null)
                     {
-                        object oldValue = bindings.dataRoot;
-                        if(oldValue != null)
+                        if(bindings.dataRoot != null)
                         {
-                            (oldValue as global::System.ComponentModel.INotifyPropertyChanged).PropertyChanged -= PropertyChanged_;
+                            (bindings.dataRoot as global::System.ComponentModel.INotifyPropertyChanged).PropertyChanged -= PropertyChanged_;
                         }
                         if (obj != null)
                         {
@@ -419,10 +418,9 @@ namespace PelveLix
                     MainPage.MainPage_obj54_Bindings bindings = TryGetBindingObject();
                     if (bindings != null)
                     {
-                        object oldValue = bindings.dataRoot;
-                        if(oldValue != null)
+                        if(bindings.dataRoot != null)
                         {
-                            (oldValue as global::System.ComponentModel.INotifyPropertyChanged).PropertyChanged -= PropertyChanged_;
+                            (bindings.dataRoot as global::System.ComponentModel.INotifyPropertyChanged).PropertyChanged -= PropertyChanged_;
                         }
                         if (obj != null)
                         {
@@ -839,10 +837,9 @@ namespace PelveLix
                     MainPage.MainPage_obj62_Bindings bindings = TryGetBindingObject();
                     if (bindings != null)
                     {
-                        object oldValue = bindings.dataRoot;
-                        if(oldValue != null)
+                        if(bindings.dataRoot != null)
                         {
-                            (oldValue as global::System.ComponentModel.INotifyPropertyChanged).PropertyChanged -= PropertyChanged_;
+                            (bindings.dataRoot as global::System.ComponentModel.INotifyPropertyChanged).PropertyChanged -= PropertyChanged_;
                         }
                         if (obj != null)
                         {
