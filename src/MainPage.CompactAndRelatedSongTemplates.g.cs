@@ -290,7 +290,7 @@ namespace PelveLix
                     initialized = true;
                 }
 
-                Update_((global::PelveLix.Models.Song)item, 1 << (int)phase);
+                Update_((global::PelveLix.Models.Song)item, 1 << phase);
             }
 
             public void Recycle()
@@ -344,8 +344,7 @@ namespace PelveLix
                     this.localResources = element.Resources;
                     this.converterLookupRoot = null;
                 }
-                var component = localResources.ContainsKey(key) ? localResources[key] : global::Microsoft.UI.Xaml.Application.Current.Resources[key];
-                return (global::Microsoft.UI.Xaml.Data.IValueConverter)component;
+                return (global::Microsoft.UI.Xaml.Data.IValueConverter) (localResources.ContainsKey(key) ? localResources[key] : global::Microsoft.UI.Xaml.Application.Current.Resources[key]);
             }
             
 
@@ -458,7 +457,7 @@ namespace PelveLix
             {
                 if ((phase & (NOT_PHASED | DATA_CHANGED | (1 << 0))) != 0)
                 {
-                    XamlBindingSetters.Set_Microsoft_UI_Xaml_Media_ImageBrush_ImageSource(this.obj111, (global::Microsoft.UI.Xaml.Media.ImageSource)((global::Microsoft.UI.Xaml.Data.IValueConverter)LookupConverter("BgmArtworkConverter")).Convert(obj, typeof(global::Microsoft.UI.Xaml.Media.ImageSource), null, null), null);
+                    XamlBindingSetters.Set_Microsoft_UI_Xaml_Media_ImageBrush_ImageSource(this.obj111, (global::Microsoft.UI.Xaml.Media.ImageSource)LookupConverter("BgmArtworkConverter").Convert(obj, typeof(global::Microsoft.UI.Xaml.Media.ImageSource), null, null), null);
                 }
             }
             private void Update_TrackNumber(global::System.Int32 obj, int phase)
@@ -780,7 +779,7 @@ namespace PelveLix
                     initialized = true;
                 }
 
-                Update_((global::PelveLix.Models.Song)item, 1 << (int)phase);
+                Update_((global::PelveLix.Models.Song)item, 1 << phase);
             }
 
             public void Recycle()

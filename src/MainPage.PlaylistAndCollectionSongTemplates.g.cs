@@ -95,10 +95,9 @@ namespace PelveLix
                     MainPage.MainPage_obj46_Bindings bindings = TryGetBindingObject();
                     if (bindings != null)
                     {
-                        object oldValue = bindings.dataRoot;
-                        if(oldValue != null)
+                        if(bindings.dataRoot != null)
                         {
-                            (oldValue as global::System.ComponentModel.INotifyPropertyChanged).PropertyChanged -= PropertyChanged_;
+                            (bindings.dataRoot as global::System.ComponentModel.INotifyPropertyChanged).PropertyChanged -= PropertyChanged_;
                         }
                         if (obj != null)
                         {
@@ -222,7 +221,7 @@ namespace PelveLix
                     }
                     initialized = true;
                 }
-                Update_((global::PelveLix.Models.Song) item, 1 << (int)phase);
+                Update_((global::PelveLix.Models.Song) item, 1 << phase);
             }
 
             /// <summary>
@@ -419,10 +418,9 @@ namespace PelveLix
                     MainPage.MainPage_obj54_Bindings bindings = TryGetBindingObject();
                     if (bindings != null)
                     {
-                        object oldValue = bindings.dataRoot;
-                        if(oldValue != null)
+                        if(bindings.dataRoot != null)
                         {
-                            (oldValue as global::System.ComponentModel.INotifyPropertyChanged).PropertyChanged -= PropertyChanged_;
+                            (bindings.dataRoot as global::System.ComponentModel.INotifyPropertyChanged).PropertyChanged -= PropertyChanged_;
                         }
                         if (obj != null)
                         {
@@ -555,7 +553,7 @@ namespace PelveLix
                     }
                     initialized = true;
                 }
-                Update_((global::PelveLix.Models.Song) item, 1 << (int)phase);
+                Update_((global::PelveLix.Models.Song) item, 1 << phase);
             }
 
             /// <summary>
@@ -839,10 +837,9 @@ namespace PelveLix
                     MainPage.MainPage_obj62_Bindings bindings = TryGetBindingObject();
                     if (bindings != null)
                     {
-                        object oldValue = bindings.dataRoot;
-                        if(oldValue != null)
+                        if(bindings.dataRoot != null)
                         {
-                            (oldValue as global::System.ComponentModel.INotifyPropertyChanged).PropertyChanged -= PropertyChanged_;
+                            (bindings.dataRoot as global::System.ComponentModel.INotifyPropertyChanged).PropertyChanged -= PropertyChanged_;
                         }
                         if (obj != null)
                         {

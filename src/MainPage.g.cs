@@ -1,8 +1,8 @@
 #pragma warning disable 1591
 //------------------------------------------------------------------------------
 //  Written by hand in the style of the XAML compiler's MainPage.g.cs, which cannot run on Linux: the page's
-//  Connect and GetBindingConnector for the connection ids of MainPage.xaml, and what the first commit's pieces of
-//  its x:Bind classes lack (MainPage_obj1_Bindings' members and tracking, MainPage_obj17_Bindings, MainPage_obj189_Bindings).
+//  Connect and GetBindingConnector for the connection ids of MainPage.xaml, and the members of its x:Bind classes
+//  that the other MainPage.*.g.cs files do not hold (MainPage_obj1_Bindings' members and tracking, MainPage_obj17_Bindings, MainPage_obj189_Bindings).
 //------------------------------------------------------------------------------
 
 namespace PelveLix
@@ -3335,7 +3335,7 @@ namespace PelveLix
                     default:
                         break;
                 }
-                Update_(global::WinRT.CastExtensions.As<global::PelveLix.Models.Artist>(item), 1 << (int)phase);
+                Update_(global::WinRT.CastExtensions.As<global::PelveLix.Models.Artist>(item), 1 << phase);
             }
 
             public void Recycle()
@@ -3404,15 +3404,15 @@ namespace PelveLix
                 this.bindingsTracking.UpdateChildListeners_(obj);
                 if (obj != null)
                 {
-                    if((phase & ((int)(-2147483648) | (int)(1073741824) | (int)(0x1))) != 0)
+                    if((phase & (NOT_PHASED | DATA_CHANGED | (1 << 0))) != 0)
                     {
                         this.Update_CardBackground(obj.CardBackground, phase);
                     }
-                    if((phase & ((int)(-2147483648) | (int)(0x1))) != 0)
+                    if((phase & (NOT_PHASED | (1 << 0))) != 0)
                     {
                         this.Update_Name(obj.Name, phase);
                     }
-                    if((phase & ((int)(-2147483648) | (int)(1073741824) | (int)(0x1))) != 0)
+                    if((phase & (NOT_PHASED | DATA_CHANGED | (1 << 0))) != 0)
                     {
                         this.Update_PlayActionOpacity(obj.PlayActionOpacity, phase);
                         this.Update_IsPlayActionAvailable(obj.IsPlayActionAvailable, phase);
@@ -3425,7 +3425,7 @@ namespace PelveLix
             }
             private void Update_CardBackground(string obj, int phase)
             {
-                if((phase & ((int)(-2147483648) | (int)(1073741824) | (int)(0x1))) != 0)
+                if((phase & (NOT_PHASED | DATA_CHANGED | (1 << 0))) != 0)
                 {
                     if (obj17.Target as global::Microsoft.UI.Xaml.Controls.Border != null)
                     {
@@ -3435,28 +3435,28 @@ namespace PelveLix
             }
             private void Update_Name(string obj, int phase)
             {
-                if((phase & ((int)(-2147483648) | (int)(0x1))) != 0)
+                if((phase & (NOT_PHASED | (1 << 0))) != 0)
                 {
                     XamlBindingSetters.Set_Microsoft_UI_Xaml_Controls_TextBlock_Text(this.obj18, obj, null);
                 }
             }
             private void Update_PlayActionOpacity(double obj, int phase)
             {
-                if((phase & ((int)(-2147483648) | (int)(1073741824) | (int)(0x1))) != 0)
+                if((phase & (NOT_PHASED | DATA_CHANGED | (1 << 0))) != 0)
                 {
                     XamlBindingSetters.Set_Microsoft_UI_Xaml_UIElement_Opacity(this.obj19, obj);
                 }
             }
             private void Update_IsPlayActionAvailable(bool obj, int phase)
             {
-                if((phase & ((int)(-2147483648) | (int)(1073741824) | (int)(0x1))) != 0)
+                if((phase & (NOT_PHASED | DATA_CHANGED | (1 << 0))) != 0)
                 {
                     XamlBindingSetters.Set_Microsoft_UI_Xaml_UIElement_IsHitTestVisible(this.obj19, obj);
                 }
             }
             private void Update_IsEqualizerVisible(bool obj, int phase)
             {
-                if((phase & ((int)(-2147483648) | (int)(1073741824) | (int)(0x1))) != 0)
+                if((phase & (NOT_PHASED | DATA_CHANGED | (1 << 0))) != 0)
                 {
                     this.Update_IsEqualizerVisible_Cast_IsEqualizerVisible_To_Visibility((obj) ? global::Microsoft.UI.Xaml.Visibility.Visible : global::Microsoft.UI.Xaml.Visibility.Collapsed, phase);
                 }
@@ -3473,8 +3473,7 @@ namespace PelveLix
                     this.localResources = element.Resources;
                     this.converterLookupRoot = null;
                 }
-                var component = localResources.ContainsKey(key) ? localResources[key] : global::Microsoft.UI.Xaml.Application.Current.Resources[key];
-                return (global::Microsoft.UI.Xaml.Data.IValueConverter)component;
+                return (global::Microsoft.UI.Xaml.Data.IValueConverter) (localResources.ContainsKey(key) ? localResources[key] : global::Microsoft.UI.Xaml.Application.Current.Resources[key]);
             }
 
             private void Update_(global::PelveLix.Models.Song obj, int phase)
@@ -3536,7 +3535,7 @@ namespace PelveLix
             {
                 if ((phase & (NOT_PHASED | DATA_CHANGED | (1 << 0))) != 0)
                 {
-                    XamlBindingSetters.Set_Microsoft_UI_Xaml_Media_ImageBrush_ImageSource(this.obj194, (global::Microsoft.UI.Xaml.Media.ImageSource)((global::Microsoft.UI.Xaml.Data.IValueConverter)LookupConverter("BgmArtworkConverter")).Convert(obj, typeof(global::Microsoft.UI.Xaml.Media.ImageSource), null, null), null);
+                    XamlBindingSetters.Set_Microsoft_UI_Xaml_Media_ImageBrush_ImageSource(this.obj194, (global::Microsoft.UI.Xaml.Media.ImageSource)LookupConverter("BgmArtworkConverter").Convert(obj, typeof(global::Microsoft.UI.Xaml.Media.ImageSource), null, null), null);
                 }
             }
 
