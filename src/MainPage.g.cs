@@ -18,7 +18,7 @@ namespace PelveLix
         {
             switch(connectionId)
             {
-            case 2: // FenveRia.Windows\MainPage.xaml line 10
+            case 2: // MainPage.xaml line 10
                 {
                     global::Microsoft.UI.Xaml.Controls.Grid element2 = global::WinRT.CastExtensions.As<global::Microsoft.UI.Xaml.Controls.Grid>(target);
                     ((global::Microsoft.UI.Xaml.UIElement)element2).PointerEntered += this.SearchSuggestionSurface_PointerEntered;
@@ -28,25 +28,25 @@ namespace PelveLix
                     ((global::Microsoft.UI.Xaml.FrameworkElement)element2).Unloaded += this.SearchSuggestionSurface_Unloaded;
                 }
                 break;
-            case 3: // FenveRia.Windows\MainPage.xaml line 21
+            case 3: // MainPage.xaml line 21
                 {
                     global::Microsoft.UI.Xaml.Controls.Button element3 = global::WinRT.CastExtensions.As<global::Microsoft.UI.Xaml.Controls.Button>(target);
                     ((global::Microsoft.UI.Xaml.Controls.Primitives.ButtonBase)element3).Click += this.SearchSuggestionAdd_Click;
                 }
                 break;
-            case 4: // FenveRia.Windows\MainPage.xaml line 44
+            case 4: // MainPage.xaml line 44
                 {
                     global::Microsoft.UI.Xaml.Controls.Button element4 = global::WinRT.CastExtensions.As<global::Microsoft.UI.Xaml.Controls.Button>(target);
                     ((global::Microsoft.UI.Xaml.Controls.Primitives.ButtonBase)element4).Click += this.SearchSuggestionLike_Click;
                 }
                 break;
-            case 5: // FenveRia.Windows\MainPage.xaml line 50
+            case 5: // MainPage.xaml line 50
                 {
                     global::Microsoft.UI.Xaml.Controls.Button element5 = global::WinRT.CastExtensions.As<global::Microsoft.UI.Xaml.Controls.Button>(target);
                     ((global::Microsoft.UI.Xaml.Controls.Primitives.ButtonBase)element5).Click += this.SearchSuggestionPlay_Click;
                 }
                 break;
-            case 6: // FenveRia.Windows\MainPage.xaml line 171
+            case 6: // MainPage.xaml line 171
                 {
                     global::Microsoft.UI.Xaml.Controls.Border element6 = global::WinRT.CastExtensions.As<global::Microsoft.UI.Xaml.Controls.Border>(target);
                     ((global::Microsoft.UI.Xaml.UIElement)element6).PointerEntered += this.MediaCard_PointerEntered;
@@ -56,7 +56,7 @@ namespace PelveLix
                     ((global::Microsoft.UI.Xaml.FrameworkElement)element6).Unloaded += this.MediaCard_Unloaded;
                 }
                 break;
-            case 8: // FenveRia.Windows\MainPage.xaml line 231
+            case 8: // MainPage.xaml line 231
                 {
                     global::Microsoft.UI.Xaml.Controls.Border element8 = global::WinRT.CastExtensions.As<global::Microsoft.UI.Xaml.Controls.Border>(target);
                     ((global::Microsoft.UI.Xaml.UIElement)element8).PointerEntered += this.SongSurface_PointerEntered;
@@ -68,55 +68,55 @@ namespace PelveLix
                     ((global::Microsoft.UI.Xaml.UIElement)element8).LostFocus += this.SongSurface_LostFocus;
                 }
                 break;
-            case 9: // FenveRia.Windows\MainPage.xaml line 252
+            case 9: // MainPage.xaml line 252
                 {
                     global::Microsoft.UI.Xaml.Controls.Button element9 = global::WinRT.CastExtensions.As<global::Microsoft.UI.Xaml.Controls.Button>(target);
                     ((global::Microsoft.UI.Xaml.Controls.Primitives.ButtonBase)element9).Click += this.QueueMoveUp_Click;
                 }
                 break;
-            case 10: // FenveRia.Windows\MainPage.xaml line 259
+            case 10: // MainPage.xaml line 259
                 {
                     global::Microsoft.UI.Xaml.Controls.Button element10 = global::WinRT.CastExtensions.As<global::Microsoft.UI.Xaml.Controls.Button>(target);
                     ((global::Microsoft.UI.Xaml.Controls.Primitives.ButtonBase)element10).Click += this.QueueMoveDown_Click;
                 }
                 break;
-            case 11: // FenveRia.Windows\MainPage.xaml line 277
+            case 11: // MainPage.xaml line 277
                 {
                     global::Microsoft.UI.Xaml.Controls.Button element11 = global::WinRT.CastExtensions.As<global::Microsoft.UI.Xaml.Controls.Button>(target);
                     ((global::Microsoft.UI.Xaml.Controls.Primitives.ButtonBase)element11).Click += this.SongPlay_Click;
                 }
                 break;
-            case 12: // FenveRia.Windows\MainPage.xaml line 283
+            case 12: // MainPage.xaml line 283
                 {
                     global::Microsoft.UI.Xaml.Controls.Button element12 = global::WinRT.CastExtensions.As<global::Microsoft.UI.Xaml.Controls.Button>(target);
                     ((global::Microsoft.UI.Xaml.Controls.Primitives.ButtonBase)element12).Click += this.QueueRemove_Click;
                 }
                 break;
-            case 13: // FenveRia.Windows\MainPage.xaml line 547
+            case 13: // MainPage.xaml line 547
                 {
                     global::Microsoft.UI.Xaml.Controls.Button element13 = global::WinRT.CastExtensions.As<global::Microsoft.UI.Xaml.Controls.Button>(target);
                     ((global::Microsoft.UI.Xaml.Controls.Primitives.ButtonBase)element13).Click += this.ChangePlaylistCover_Click;
                 }
                 break;
-            case 14: // FenveRia.Windows\MainPage.xaml line 548
+            case 14: // MainPage.xaml line 548
                 {
                     global::Microsoft.UI.Xaml.Controls.Button element14 = global::WinRT.CastExtensions.As<global::Microsoft.UI.Xaml.Controls.Button>(target);
                     ((global::Microsoft.UI.Xaml.Controls.Primitives.ButtonBase)element14).Click += this.EditPlaylist_Click;
                 }
                 break;
-            case 15: // FenveRia.Windows\MainPage.xaml line 549
+            case 15: // MainPage.xaml line 549
                 {
                     global::Microsoft.UI.Xaml.Controls.Button element15 = global::WinRT.CastExtensions.As<global::Microsoft.UI.Xaml.Controls.Button>(target);
                     ((global::Microsoft.UI.Xaml.Controls.Primitives.ButtonBase)element15).Click += this.DeletePlaylist_Click;
                 }
                 break;
-            case 16: // FenveRia.Windows\MainPage.xaml line 550
+            case 16: // MainPage.xaml line 550
                 {
                     global::Microsoft.UI.Xaml.Controls.Button element16 = global::WinRT.CastExtensions.As<global::Microsoft.UI.Xaml.Controls.Button>(target);
                     ((global::Microsoft.UI.Xaml.Controls.Primitives.ButtonBase)element16).Click += this.AddAlbumToPlaylist_Click;
                 }
                 break;
-            case 17: // FenveRia.Windows\MainPage.xaml line 62
+            case 17: // MainPage.xaml line 62
                 {
                     global::Microsoft.UI.Xaml.Controls.Border element17 = global::WinRT.CastExtensions.As<global::Microsoft.UI.Xaml.Controls.Border>(target);
                     ((global::Microsoft.UI.Xaml.UIElement)element17).PointerEntered += this.MediaCard_PointerEntered;
@@ -126,25 +126,25 @@ namespace PelveLix
                     ((global::Microsoft.UI.Xaml.FrameworkElement)element17).Unloaded += this.MediaCard_Unloaded;
                 }
                 break;
-            case 19: // FenveRia.Windows\MainPage.xaml line 73
+            case 19: // MainPage.xaml line 73
                 {
                     global::Microsoft.UI.Xaml.Controls.Button element19 = global::WinRT.CastExtensions.As<global::Microsoft.UI.Xaml.Controls.Button>(target);
                     ((global::Microsoft.UI.Xaml.Controls.Primitives.ButtonBase)element19).Click += this.ArtistPlay_Click;
                 }
                 break;
-            case 23: // FenveRia.Windows\MainPage.xaml line 556
+            case 23: // MainPage.xaml line 556
                 {
                     global::Microsoft.UI.Xaml.Controls.Button element23 = global::WinRT.CastExtensions.As<global::Microsoft.UI.Xaml.Controls.Button>(target);
                     ((global::Microsoft.UI.Xaml.Controls.Primitives.ButtonBase)element23).Click += this.LibraryNav_Click;
                 }
                 break;
-            case 28: // FenveRia.Windows\MainPage.xaml line 557
+            case 28: // MainPage.xaml line 557
                 {
                     global::Microsoft.UI.Xaml.Controls.Button element28 = global::WinRT.CastExtensions.As<global::Microsoft.UI.Xaml.Controls.Button>(target);
                     ((global::Microsoft.UI.Xaml.Controls.Primitives.ButtonBase)element28).Click += this.Settings_Click;
                 }
                 break;
-            case 29: // FenveRia.Windows\MainPage.xaml line 113
+            case 29: // MainPage.xaml line 113
                 {
                     global::Microsoft.UI.Xaml.Controls.Border element29 = global::WinRT.CastExtensions.As<global::Microsoft.UI.Xaml.Controls.Border>(target);
                     ((global::Microsoft.UI.Xaml.UIElement)element29).PointerEntered += this.MediaCard_PointerEntered;
@@ -154,19 +154,19 @@ namespace PelveLix
                     ((global::Microsoft.UI.Xaml.FrameworkElement)element29).Unloaded += this.MediaCard_Unloaded;
                 }
                 break;
-            case 32: // FenveRia.Windows\MainPage.xaml line 124
+            case 32: // MainPage.xaml line 124
                 {
                     global::Microsoft.UI.Xaml.Controls.Button element32 = global::WinRT.CastExtensions.As<global::Microsoft.UI.Xaml.Controls.Button>(target);
                     ((global::Microsoft.UI.Xaml.Controls.Primitives.ButtonBase)element32).Click += this.AlbumPlay_Click;
                 }
                 break;
-            case 36: // FenveRia.Windows\MainPage.xaml line 558
+            case 36: // MainPage.xaml line 558
                 {
                     global::Microsoft.UI.Xaml.Controls.Button element36 = global::WinRT.CastExtensions.As<global::Microsoft.UI.Xaml.Controls.Button>(target);
                     ((global::Microsoft.UI.Xaml.Controls.Primitives.ButtonBase)element36).Click += this.Logout_Click;
                 }
                 break;
-            case 37: // FenveRia.Windows\MainPage.xaml line 146
+            case 37: // MainPage.xaml line 146
                 {
                     global::Microsoft.UI.Xaml.Controls.Border element37 = global::WinRT.CastExtensions.As<global::Microsoft.UI.Xaml.Controls.Border>(target);
                     ((global::Microsoft.UI.Xaml.UIElement)element37).PointerEntered += this.MediaCard_PointerEntered;
@@ -176,13 +176,13 @@ namespace PelveLix
                     ((global::Microsoft.UI.Xaml.FrameworkElement)element37).Unloaded += this.MediaCard_Unloaded;
                 }
                 break;
-            case 41: // FenveRia.Windows\MainPage.xaml line 155
+            case 41: // MainPage.xaml line 155
                 {
                     global::Microsoft.UI.Xaml.Controls.Button element41 = global::WinRT.CastExtensions.As<global::Microsoft.UI.Xaml.Controls.Button>(target);
                     ((global::Microsoft.UI.Xaml.Controls.Primitives.ButtonBase)element41).Click += this.SongPlay_Click;
                 }
                 break;
-            case 46: // FenveRia.Windows\MainPage.xaml line 191
+            case 46: // MainPage.xaml line 191
                 {
                     global::Microsoft.UI.Xaml.Controls.Border element46 = global::WinRT.CastExtensions.As<global::Microsoft.UI.Xaml.Controls.Border>(target);
                     ((global::Microsoft.UI.Xaml.UIElement)element46).PointerEntered += this.SongSurface_PointerEntered;
@@ -194,13 +194,13 @@ namespace PelveLix
                     ((global::Microsoft.UI.Xaml.UIElement)element46).LostFocus += this.SongSurface_LostFocus;
                 }
                 break;
-            case 47: // FenveRia.Windows\MainPage.xaml line 217
+            case 47: // MainPage.xaml line 217
                 {
                     global::Microsoft.UI.Xaml.Controls.Button element47 = global::WinRT.CastExtensions.As<global::Microsoft.UI.Xaml.Controls.Button>(target);
                     ((global::Microsoft.UI.Xaml.Controls.Primitives.ButtonBase)element47).Click += this.SongPlay_Click;
                 }
                 break;
-            case 54: // FenveRia.Windows\MainPage.xaml line 295
+            case 54: // MainPage.xaml line 295
                 {
                     global::Microsoft.UI.Xaml.Controls.Grid element54 = global::WinRT.CastExtensions.As<global::Microsoft.UI.Xaml.Controls.Grid>(target);
                     ((global::Microsoft.UI.Xaml.UIElement)element54).PointerEntered += this.SongSurface_PointerEntered;
@@ -212,19 +212,19 @@ namespace PelveLix
                     ((global::Microsoft.UI.Xaml.UIElement)element54).LostFocus += this.SongSurface_LostFocus;
                 }
                 break;
-            case 55: // FenveRia.Windows\MainPage.xaml line 324
+            case 55: // MainPage.xaml line 324
                 {
                     global::Microsoft.UI.Xaml.Controls.Button element55 = global::WinRT.CastExtensions.As<global::Microsoft.UI.Xaml.Controls.Button>(target);
                     ((global::Microsoft.UI.Xaml.Controls.Primitives.ButtonBase)element55).Click += this.SongPlay_Click;
                 }
                 break;
-            case 56: // FenveRia.Windows\MainPage.xaml line 330
+            case 56: // MainPage.xaml line 330
                 {
                     global::Microsoft.UI.Xaml.Controls.Button element56 = global::WinRT.CastExtensions.As<global::Microsoft.UI.Xaml.Controls.Button>(target);
                     ((global::Microsoft.UI.Xaml.Controls.Primitives.ButtonBase)element56).Click += this.PlaylistAddSong_Click;
                 }
                 break;
-            case 62: // FenveRia.Windows\MainPage.xaml line 341
+            case 62: // MainPage.xaml line 341
                 {
                     global::Microsoft.UI.Xaml.Controls.Grid element62 = global::WinRT.CastExtensions.As<global::Microsoft.UI.Xaml.Controls.Grid>(target);
                     ((global::Microsoft.UI.Xaml.UIElement)element62).PointerEntered += this.SongSurface_PointerEntered;
@@ -236,25 +236,25 @@ namespace PelveLix
                     ((global::Microsoft.UI.Xaml.UIElement)element62).LostFocus += this.SongSurface_LostFocus;
                 }
                 break;
-            case 64: // FenveRia.Windows\MainPage.xaml line 368
+            case 64: // MainPage.xaml line 368
                 {
                     global::Microsoft.UI.Xaml.Controls.Button element64 = global::WinRT.CastExtensions.As<global::Microsoft.UI.Xaml.Controls.Button>(target);
                     ((global::Microsoft.UI.Xaml.Controls.Primitives.ButtonBase)element64).Click += this.SongLike_Click;
                 }
                 break;
-            case 65: // FenveRia.Windows\MainPage.xaml line 374
+            case 65: // MainPage.xaml line 374
                 {
                     global::Microsoft.UI.Xaml.Controls.Button element65 = global::WinRT.CastExtensions.As<global::Microsoft.UI.Xaml.Controls.Button>(target);
                     ((global::Microsoft.UI.Xaml.Controls.Primitives.ButtonBase)element65).Click += this.SongAddToPlaylist_Click;
                 }
                 break;
-            case 70: // FenveRia.Windows\MainPage.xaml line 380
+            case 70: // MainPage.xaml line 380
                 {
                     global::Microsoft.UI.Xaml.Controls.Button element70 = global::WinRT.CastExtensions.As<global::Microsoft.UI.Xaml.Controls.Button>(target);
                     ((global::Microsoft.UI.Xaml.Controls.Primitives.ButtonBase)element70).Click += this.SongMore_Click;
                 }
                 break;
-            case 71: // FenveRia.Windows\MainPage.xaml line 399
+            case 71: // MainPage.xaml line 399
                 {
                     global::Microsoft.UI.Xaml.Controls.Grid element71 = global::WinRT.CastExtensions.As<global::Microsoft.UI.Xaml.Controls.Grid>(target);
                     ((global::Microsoft.UI.Xaml.UIElement)element71).PointerEntered += this.SongSurface_PointerEntered;
@@ -266,25 +266,25 @@ namespace PelveLix
                     ((global::Microsoft.UI.Xaml.UIElement)element71).LostFocus += this.SongSurface_LostFocus;
                 }
                 break;
-            case 74: // FenveRia.Windows\MainPage.xaml line 386
+            case 74: // MainPage.xaml line 386
                 {
                     global::Microsoft.UI.Xaml.Controls.Button element74 = global::WinRT.CastExtensions.As<global::Microsoft.UI.Xaml.Controls.Button>(target);
                     ((global::Microsoft.UI.Xaml.Controls.Primitives.ButtonBase)element74).Click += this.SongPlay_Click;
                 }
                 break;
-            case 82: // FenveRia.Windows\MainPage.xaml line 442
+            case 82: // MainPage.xaml line 442
                 {
                     global::Microsoft.UI.Xaml.Controls.Button element82 = global::WinRT.CastExtensions.As<global::Microsoft.UI.Xaml.Controls.Button>(target);
                     ((global::Microsoft.UI.Xaml.Controls.Primitives.ButtonBase)element82).Click += this.SongPlay_Click;
                 }
                 break;
-            case 85: // FenveRia.Windows\MainPage.xaml line 426
+            case 85: // MainPage.xaml line 426
                 {
                     global::Microsoft.UI.Xaml.Controls.Button element85 = global::WinRT.CastExtensions.As<global::Microsoft.UI.Xaml.Controls.Button>(target);
                     ((global::Microsoft.UI.Xaml.Controls.Primitives.ButtonBase)element85).Click += this.SongAdd_Click;
                 }
                 break;
-            case 86: // FenveRia.Windows\MainPage.xaml line 454
+            case 86: // MainPage.xaml line 454
                 {
                     global::Microsoft.UI.Xaml.Controls.Grid element86 = global::WinRT.CastExtensions.As<global::Microsoft.UI.Xaml.Controls.Grid>(target);
                     ((global::Microsoft.UI.Xaml.UIElement)element86).PointerEntered += this.SongSurface_PointerEntered;
@@ -296,105 +296,105 @@ namespace PelveLix
                     ((global::Microsoft.UI.Xaml.UIElement)element86).LostFocus += this.SongSurface_LostFocus;
                 }
                 break;
-            case 89: // FenveRia.Windows\MainPage.xaml line 431
+            case 89: // MainPage.xaml line 431
                 {
                     global::Microsoft.UI.Xaml.Controls.Button element89 = global::WinRT.CastExtensions.As<global::Microsoft.UI.Xaml.Controls.Button>(target);
                     ((global::Microsoft.UI.Xaml.Controls.Primitives.ButtonBase)element89).Click += this.SongLike_Click;
                 }
                 break;
-            case 90: // FenveRia.Windows\MainPage.xaml line 436
+            case 90: // MainPage.xaml line 436
                 {
                     global::Microsoft.UI.Xaml.Controls.Button element90 = global::WinRT.CastExtensions.As<global::Microsoft.UI.Xaml.Controls.Button>(target);
                     ((global::Microsoft.UI.Xaml.Controls.Primitives.ButtonBase)element90).Click += this.SongMore_Click;
                 }
                 break;
-            case 97: // FenveRia.Windows\MainPage.xaml line 500
+            case 97: // MainPage.xaml line 500
                 {
                     global::Microsoft.UI.Xaml.Controls.Button element97 = global::WinRT.CastExtensions.As<global::Microsoft.UI.Xaml.Controls.Button>(target);
                     ((global::Microsoft.UI.Xaml.Controls.Primitives.ButtonBase)element97).Click += this.SongPlay_Click;
                 }
                 break;
-            case 100: // FenveRia.Windows\MainPage.xaml line 485
+            case 100: // MainPage.xaml line 485
                 {
                     global::Microsoft.UI.Xaml.Controls.Button element100 = global::WinRT.CastExtensions.As<global::Microsoft.UI.Xaml.Controls.Button>(target);
                     ((global::Microsoft.UI.Xaml.Controls.Primitives.ButtonBase)element100).Click += this.SongAdd_Click;
                 }
                 break;
-            case 105: // FenveRia.Windows\MainPage.xaml line 490
+            case 105: // MainPage.xaml line 490
                 {
                     global::Microsoft.UI.Xaml.Controls.Button element105 = global::WinRT.CastExtensions.As<global::Microsoft.UI.Xaml.Controls.Button>(target);
                     ((global::Microsoft.UI.Xaml.Controls.Primitives.ButtonBase)element105).Click += this.SongLike_Click;
                 }
                 break;
-            case 106: // FenveRia.Windows\MainPage.xaml line 494
+            case 106: // MainPage.xaml line 494
                 {
                     global::Microsoft.UI.Xaml.Controls.Button element106 = global::WinRT.CastExtensions.As<global::Microsoft.UI.Xaml.Controls.Button>(target);
                     ((global::Microsoft.UI.Xaml.Controls.Primitives.ButtonBase)element106).Click += this.SongMore_Click;
                 }
                 break;
-            case 107: // FenveRia.Windows\MainPage.xaml line 539
+            case 107: // MainPage.xaml line 539
                 {
                     global::Microsoft.UI.Xaml.Controls.Button element107 = global::WinRT.CastExtensions.As<global::Microsoft.UI.Xaml.Controls.Button>(target);
                     ((global::Microsoft.UI.Xaml.Controls.Primitives.ButtonBase)element107).Click += this.SongLike_Click;
                 }
                 break;
-            case 113: // FenveRia.Windows\MainPage.xaml line 523
+            case 113: // MainPage.xaml line 523
                 {
                     global::Microsoft.UI.Xaml.Controls.Button element113 = global::WinRT.CastExtensions.As<global::Microsoft.UI.Xaml.Controls.Button>(target);
                     ((global::Microsoft.UI.Xaml.Controls.Primitives.ButtonBase)element113).Click += this.SongPlay_Click;
                 }
                 break;
-            case 116: // FenveRia.Windows\MainPage.xaml line 572
+            case 116: // MainPage.xaml line 572
                 {
                     this.NowPlayingColumn = global::WinRT.CastExtensions.As<global::Microsoft.UI.Xaml.Controls.ColumnDefinition>(target);
                 }
                 break;
-            case 117: // FenveRia.Windows\MainPage.xaml line 576
+            case 117: // MainPage.xaml line 576
                 {
                     this.TopNavigation = global::WinRT.CastExtensions.As<global::Microsoft.UI.Xaml.Controls.Grid>(target);
                 }
                 break;
-            case 118: // FenveRia.Windows\MainPage.xaml line 1174
+            case 118: // MainPage.xaml line 1174
                 {
                     this.NowPlayingPanel = global::WinRT.CastExtensions.As<global::Microsoft.UI.Xaml.Controls.Border>(target);
                 }
                 break;
-            case 119: // FenveRia.Windows\MainPage.xaml line 1293
+            case 119: // MainPage.xaml line 1293
                 {
                     this.CompactPlayer = global::WinRT.CastExtensions.As<global::Microsoft.UI.Xaml.Controls.Border>(target);
                 }
                 break;
-            case 120: // FenveRia.Windows\MainPage.xaml line 1399
+            case 120: // MainPage.xaml line 1399
                 {
                     this.QueueDrawer = global::WinRT.CastExtensions.As<global::Microsoft.UI.Xaml.Controls.Border>(target);
                 }
                 break;
-            case 121: // FenveRia.Windows\MainPage.xaml line 1450
+            case 121: // MainPage.xaml line 1450
                 {
                     this.SearchDropdown = global::WinRT.CastExtensions.As<global::Microsoft.UI.Xaml.Controls.Border>(target);
                     ((global::Microsoft.UI.Xaml.UIElement)this.SearchDropdown).PointerEntered += this.SearchDropdown_PointerEntered;
                     ((global::Microsoft.UI.Xaml.UIElement)this.SearchDropdown).PointerExited += this.SearchDropdown_PointerExited;
                 }
                 break;
-            case 122: // FenveRia.Windows\MainPage.xaml line 1484
+            case 122: // MainPage.xaml line 1484
                 {
                     this.ExpandedPlayer = global::WinRT.CastExtensions.As<global::Microsoft.UI.Xaml.Controls.Grid>(target);
                     ((global::Microsoft.UI.Xaml.UIElement)this.ExpandedPlayer).Tapped += this.ExpandedBackdrop_Tapped;
                 }
                 break;
-            case 123: // FenveRia.Windows\MainPage.xaml line 1486
+            case 123: // MainPage.xaml line 1486
                 {
                     this.ExpandedPlayerCard = global::WinRT.CastExtensions.As<global::Microsoft.UI.Xaml.Controls.Border>(target);
                     ((global::Microsoft.UI.Xaml.UIElement)this.ExpandedPlayerCard).Tapped += this.ExpandedCard_Tapped;
                 }
                 break;
-            case 124: // FenveRia.Windows\MainPage.xaml line 1539
+            case 124: // MainPage.xaml line 1539
                 {
                     global::Microsoft.UI.Xaml.Controls.Slider element124 = global::WinRT.CastExtensions.As<global::Microsoft.UI.Xaml.Controls.Slider>(target);
                     ((global::Microsoft.UI.Xaml.Controls.Primitives.RangeBase)element124).ValueChanged += this.VolumeSlider_ValueChanged;
                 }
                 break;
-            case 127: // FenveRia.Windows\MainPage.xaml line 1515
+            case 127: // MainPage.xaml line 1515
                 {
                     this.ExpandedProgress = global::WinRT.CastExtensions.As<global::Microsoft.UI.Xaml.Controls.Slider>(target);
                     ((global::Microsoft.UI.Xaml.UIElement)this.ExpandedProgress).PointerPressed += this.PlayerProgress_PointerPressed;
@@ -402,136 +402,136 @@ namespace PelveLix
                     ((global::Microsoft.UI.Xaml.UIElement)this.ExpandedProgress).PointerCanceled += this.PlayerProgress_PointerCanceled;
                 }
                 break;
-            case 128: // FenveRia.Windows\MainPage.xaml line 1490
+            case 128: // MainPage.xaml line 1490
                 {
                     global::Microsoft.UI.Xaml.Controls.Button element128 = global::WinRT.CastExtensions.As<global::Microsoft.UI.Xaml.Controls.Button>(target);
                     ((global::Microsoft.UI.Xaml.Controls.Primitives.ButtonBase)element128).Click += this.CollapsePlayer_Click;
                 }
                 break;
-            case 129: // FenveRia.Windows\MainPage.xaml line 1522
+            case 129: // MainPage.xaml line 1522
                 {
                     global::Microsoft.UI.Xaml.Controls.Button element129 = global::WinRT.CastExtensions.As<global::Microsoft.UI.Xaml.Controls.Button>(target);
                     ((global::Microsoft.UI.Xaml.Controls.Primitives.ButtonBase)element129).Click += this.Shuffle_Click;
                 }
                 break;
-            case 130: // FenveRia.Windows\MainPage.xaml line 1525
+            case 130: // MainPage.xaml line 1525
                 {
                     global::Microsoft.UI.Xaml.Controls.Button element130 = global::WinRT.CastExtensions.As<global::Microsoft.UI.Xaml.Controls.Button>(target);
                     ((global::Microsoft.UI.Xaml.Controls.Primitives.ButtonBase)element130).Click += this.Previous_Click;
                 }
                 break;
-            case 131: // FenveRia.Windows\MainPage.xaml line 1528
+            case 131: // MainPage.xaml line 1528
                 {
                     global::Microsoft.UI.Xaml.Controls.Button element131 = global::WinRT.CastExtensions.As<global::Microsoft.UI.Xaml.Controls.Button>(target);
                     ((global::Microsoft.UI.Xaml.Controls.Primitives.ButtonBase)element131).Click += this.PlayPause_Click;
                 }
                 break;
-            case 132: // FenveRia.Windows\MainPage.xaml line 1532
+            case 132: // MainPage.xaml line 1532
                 {
                     global::Microsoft.UI.Xaml.Controls.Button element132 = global::WinRT.CastExtensions.As<global::Microsoft.UI.Xaml.Controls.Button>(target);
                     ((global::Microsoft.UI.Xaml.Controls.Primitives.ButtonBase)element132).Click += this.Next_Click;
                 }
                 break;
-            case 134: // FenveRia.Windows\MainPage.xaml line 1535
+            case 134: // MainPage.xaml line 1535
                 {
                     global::Microsoft.UI.Xaml.Controls.Button element134 = global::WinRT.CastExtensions.As<global::Microsoft.UI.Xaml.Controls.Button>(target);
                     ((global::Microsoft.UI.Xaml.Controls.Primitives.ButtonBase)element134).Click += this.Repeat_Click;
                 }
                 break;
-            case 146: // FenveRia.Windows\MainPage.xaml line 1499
+            case 146: // MainPage.xaml line 1499
                 {
                     global::Microsoft.UI.Xaml.Controls.Button element146 = global::WinRT.CastExtensions.As<global::Microsoft.UI.Xaml.Controls.Button>(target);
                     ((global::Microsoft.UI.Xaml.Controls.Primitives.ButtonBase)element146).Click += this.CurrentSongQueue_Click;
                 }
                 break;
-            case 147: // FenveRia.Windows\MainPage.xaml line 1468
+            case 147: // MainPage.xaml line 1468
                 {
                     this.SearchSuggestionList = global::WinRT.CastExtensions.As<global::Microsoft.UI.Xaml.Controls.ListView>(target);
                     ((global::Microsoft.UI.Xaml.Controls.ListViewBase)this.SearchSuggestionList).ItemClick += this.SearchSuggestion_ItemClick;
                 }
                 break;
-            case 148: // FenveRia.Windows\MainPage.xaml line 1502
+            case 148: // MainPage.xaml line 1502
                 {
                     global::Microsoft.UI.Xaml.Controls.Button element148 = global::WinRT.CastExtensions.As<global::Microsoft.UI.Xaml.Controls.Button>(target);
                     ((global::Microsoft.UI.Xaml.Controls.Primitives.ButtonBase)element148).Click += this.CurrentSongLike_Click;
                 }
                 break;
-            case 149: // FenveRia.Windows\MainPage.xaml line 1505
+            case 149: // MainPage.xaml line 1505
                 {
                     global::Microsoft.UI.Xaml.Controls.Button element149 = global::WinRT.CastExtensions.As<global::Microsoft.UI.Xaml.Controls.Button>(target);
                     ((global::Microsoft.UI.Xaml.Controls.Primitives.ButtonBase)element149).Click += this.ShareCurrentSong_Click;
                 }
                 break;
-            case 150: // FenveRia.Windows\MainPage.xaml line 1423
+            case 150: // MainPage.xaml line 1423
                 {
                     global::Microsoft.UI.Xaml.Controls.ListView element150 = global::WinRT.CastExtensions.As<global::Microsoft.UI.Xaml.Controls.ListView>(target);
                     ((global::Microsoft.UI.Xaml.Controls.ListViewBase)element150).ItemClick += this.QueueSong_ItemClick;
                 }
                 break;
-            case 155: // FenveRia.Windows\MainPage.xaml line 1508
+            case 155: // MainPage.xaml line 1508
                 {
                     global::Microsoft.UI.Xaml.Controls.Button element155 = global::WinRT.CastExtensions.As<global::Microsoft.UI.Xaml.Controls.Button>(target);
                     ((global::Microsoft.UI.Xaml.Controls.Primitives.ButtonBase)element155).Click += this.Lyrics_Click;
                 }
                 break;
-            case 156: // FenveRia.Windows\MainPage.xaml line 1511
+            case 156: // MainPage.xaml line 1511
                 {
                     global::Microsoft.UI.Xaml.Controls.Button element156 = global::WinRT.CastExtensions.As<global::Microsoft.UI.Xaml.Controls.Button>(target);
                     ((global::Microsoft.UI.Xaml.Controls.Primitives.ButtonBase)element156).Click += this.Queue_Click;
                 }
                 break;
-            case 157: // FenveRia.Windows\MainPage.xaml line 1458
+            case 157: // MainPage.xaml line 1458
                 {
                     this.SearchDropdownTitle = global::WinRT.CastExtensions.As<global::Microsoft.UI.Xaml.Controls.TextBlock>(target);
                 }
                 break;
-            case 158: // FenveRia.Windows\MainPage.xaml line 1462
+            case 158: // MainPage.xaml line 1462
                 {
                     this.SearchDropdownHint = global::WinRT.CastExtensions.As<global::Microsoft.UI.Xaml.Controls.TextBlock>(target);
                 }
                 break;
-            case 159: // FenveRia.Windows\MainPage.xaml line 1416
+            case 159: // MainPage.xaml line 1416
                 {
                     global::Microsoft.UI.Xaml.Controls.Button element159 = global::WinRT.CastExtensions.As<global::Microsoft.UI.Xaml.Controls.Button>(target);
                     ((global::Microsoft.UI.Xaml.Controls.Primitives.ButtonBase)element159).Click += this.QueueClearUpcoming_Click;
                 }
                 break;
-            case 160: // FenveRia.Windows\MainPage.xaml line 1419
+            case 160: // MainPage.xaml line 1419
                 {
                     global::Microsoft.UI.Xaml.Controls.Button element160 = global::WinRT.CastExtensions.As<global::Microsoft.UI.Xaml.Controls.Button>(target);
                     ((global::Microsoft.UI.Xaml.Controls.Primitives.ButtonBase)element160).Click += this.QueueClose_Click;
                 }
                 break;
-            case 161: // FenveRia.Windows\MainPage.xaml line 1297
+            case 161: // MainPage.xaml line 1297
                 {
                     this.CompactPlayerTranslate = global::WinRT.CastExtensions.As<global::Microsoft.UI.Xaml.Media.TranslateTransform>(target);
                 }
                 break;
-            case 162: // FenveRia.Windows\MainPage.xaml line 1365
+            case 162: // MainPage.xaml line 1365
                 {
                     global::Microsoft.UI.Xaml.Controls.Button element162 = global::WinRT.CastExtensions.As<global::Microsoft.UI.Xaml.Controls.Button>(target);
                     ((global::Microsoft.UI.Xaml.Controls.Primitives.ButtonBase)element162).Click += this.ToggleNowPlayingPanel_Click;
                 }
                 break;
-            case 163: // FenveRia.Windows\MainPage.xaml line 1369
+            case 163: // MainPage.xaml line 1369
                 {
                     global::Microsoft.UI.Xaml.Controls.Button element163 = global::WinRT.CastExtensions.As<global::Microsoft.UI.Xaml.Controls.Button>(target);
                     ((global::Microsoft.UI.Xaml.Controls.Primitives.ButtonBase)element163).Click += this.Lyrics_Click;
                 }
                 break;
-            case 164: // FenveRia.Windows\MainPage.xaml line 1385
+            case 164: // MainPage.xaml line 1385
                 {
                     global::Microsoft.UI.Xaml.Controls.Slider element164 = global::WinRT.CastExtensions.As<global::Microsoft.UI.Xaml.Controls.Slider>(target);
                     ((global::Microsoft.UI.Xaml.Controls.Primitives.RangeBase)element164).ValueChanged += this.VolumeSlider_ValueChanged;
                 }
                 break;
-            case 165: // FenveRia.Windows\MainPage.xaml line 1373
+            case 165: // MainPage.xaml line 1373
                 {
                     global::Microsoft.UI.Xaml.Controls.Button element165 = global::WinRT.CastExtensions.As<global::Microsoft.UI.Xaml.Controls.Button>(target);
                     ((global::Microsoft.UI.Xaml.Controls.Primitives.ButtonBase)element165).Click += this.Queue_Click;
                 }
                 break;
-            case 167: // FenveRia.Windows\MainPage.xaml line 1354
+            case 167: // MainPage.xaml line 1354
                 {
                     this.PlayerProgress = global::WinRT.CastExtensions.As<global::Microsoft.UI.Xaml.Controls.Slider>(target);
                     ((global::Microsoft.UI.Xaml.UIElement)this.PlayerProgress).PointerPressed += this.PlayerProgress_PointerPressed;
@@ -539,849 +539,849 @@ namespace PelveLix
                     ((global::Microsoft.UI.Xaml.UIElement)this.PlayerProgress).PointerCanceled += this.PlayerProgress_PointerCanceled;
                 }
                 break;
-            case 169: // FenveRia.Windows\MainPage.xaml line 1377
+            case 169: // MainPage.xaml line 1377
                 {
                     global::Microsoft.UI.Xaml.Controls.Button element169 = global::WinRT.CastExtensions.As<global::Microsoft.UI.Xaml.Controls.Button>(target);
                     ((global::Microsoft.UI.Xaml.Controls.Primitives.ButtonBase)element169).Click += this.ShareCurrentSong_Click;
                 }
                 break;
-            case 170: // FenveRia.Windows\MainPage.xaml line 1381
+            case 170: // MainPage.xaml line 1381
                 {
                     global::Microsoft.UI.Xaml.Controls.Button element170 = global::WinRT.CastExtensions.As<global::Microsoft.UI.Xaml.Controls.Button>(target);
                     ((global::Microsoft.UI.Xaml.Controls.Primitives.ButtonBase)element170).Click += this.Connect_Click;
                 }
                 break;
-            case 171: // FenveRia.Windows\MainPage.xaml line 1387
+            case 171: // MainPage.xaml line 1387
                 {
                     global::Microsoft.UI.Xaml.Controls.Button element171 = global::WinRT.CastExtensions.As<global::Microsoft.UI.Xaml.Controls.Button>(target);
                     ((global::Microsoft.UI.Xaml.Controls.Primitives.ButtonBase)element171).Click += this.ExpandPlayer_Click;
                 }
                 break;
-            case 172: // FenveRia.Windows\MainPage.xaml line 1391
+            case 172: // MainPage.xaml line 1391
                 {
                     global::Microsoft.UI.Xaml.Controls.Button element172 = global::WinRT.CastExtensions.As<global::Microsoft.UI.Xaml.Controls.Button>(target);
                     ((global::Microsoft.UI.Xaml.Controls.Primitives.ButtonBase)element172).Click += this.ClosePlayer_Click;
                 }
                 break;
-            case 173: // FenveRia.Windows\MainPage.xaml line 1349
+            case 173: // MainPage.xaml line 1349
                 {
                     global::Microsoft.UI.Xaml.Controls.Button element173 = global::WinRT.CastExtensions.As<global::Microsoft.UI.Xaml.Controls.Button>(target);
                     ((global::Microsoft.UI.Xaml.Controls.Primitives.ButtonBase)element173).Click += this.Repeat_Click;
                 }
                 break;
-            case 177: // FenveRia.Windows\MainPage.xaml line 1331
+            case 177: // MainPage.xaml line 1331
                 {
                     global::Microsoft.UI.Xaml.Controls.Button element177 = global::WinRT.CastExtensions.As<global::Microsoft.UI.Xaml.Controls.Button>(target);
                     ((global::Microsoft.UI.Xaml.Controls.Primitives.ButtonBase)element177).Click += this.Shuffle_Click;
                 }
                 break;
-            case 178: // FenveRia.Windows\MainPage.xaml line 1335
+            case 178: // MainPage.xaml line 1335
                 {
                     global::Microsoft.UI.Xaml.Controls.Button element178 = global::WinRT.CastExtensions.As<global::Microsoft.UI.Xaml.Controls.Button>(target);
                     ((global::Microsoft.UI.Xaml.Controls.Primitives.ButtonBase)element178).Click += this.Previous_Click;
                 }
                 break;
-            case 179: // FenveRia.Windows\MainPage.xaml line 1339
+            case 179: // MainPage.xaml line 1339
                 {
                     global::Microsoft.UI.Xaml.Controls.Button element179 = global::WinRT.CastExtensions.As<global::Microsoft.UI.Xaml.Controls.Button>(target);
                     ((global::Microsoft.UI.Xaml.Controls.Primitives.ButtonBase)element179).Click += this.PlayPause_Click;
                 }
                 break;
-            case 185: // FenveRia.Windows\MainPage.xaml line 1345
+            case 185: // MainPage.xaml line 1345
                 {
                     global::Microsoft.UI.Xaml.Controls.Button element185 = global::WinRT.CastExtensions.As<global::Microsoft.UI.Xaml.Controls.Button>(target);
                     ((global::Microsoft.UI.Xaml.Controls.Primitives.ButtonBase)element185).Click += this.Next_Click;
                 }
                 break;
-            case 186: // FenveRia.Windows\MainPage.xaml line 1247
+            case 186: // MainPage.xaml line 1247
                 {
                     global::Microsoft.UI.Xaml.Controls.ListView element186 = global::WinRT.CastExtensions.As<global::Microsoft.UI.Xaml.Controls.ListView>(target);
                     ((global::Microsoft.UI.Xaml.Controls.ListViewBase)element186).ItemClick += this.SongOpen_ItemClick;
                 }
                 break;
-            case 187: // FenveRia.Windows\MainPage.xaml line 1316
+            case 187: // MainPage.xaml line 1316
                 {
                     global::Microsoft.UI.Xaml.Controls.Button element187 = global::WinRT.CastExtensions.As<global::Microsoft.UI.Xaml.Controls.Button>(target);
                     ((global::Microsoft.UI.Xaml.Controls.Primitives.ButtonBase)element187).Click += this.ExpandPlayer_Click;
                 }
                 break;
-            case 188: // FenveRia.Windows\MainPage.xaml line 1320
+            case 188: // MainPage.xaml line 1320
                 {
                     global::Microsoft.UI.Xaml.Controls.Button element188 = global::WinRT.CastExtensions.As<global::Microsoft.UI.Xaml.Controls.Button>(target);
                     ((global::Microsoft.UI.Xaml.Controls.Primitives.ButtonBase)element188).Click += this.CurrentSongLike_Click;
                 }
                 break;
-            case 190: // FenveRia.Windows\MainPage.xaml line 1324
+            case 190: // MainPage.xaml line 1324
                 {
                     global::Microsoft.UI.Xaml.Controls.Button element190 = global::WinRT.CastExtensions.As<global::Microsoft.UI.Xaml.Controls.Button>(target);
                     ((global::Microsoft.UI.Xaml.Controls.Primitives.ButtonBase)element190).Click += this.CurrentSongQueue_Click;
                 }
                 break;
-            case 195: // FenveRia.Windows\MainPage.xaml line 1181
+            case 195: // MainPage.xaml line 1181
                 {
                     this.NowPlayingTranslate = global::WinRT.CastExtensions.As<global::Microsoft.UI.Xaml.Media.TranslateTransform>(target);
                 }
                 break;
-            case 196: // FenveRia.Windows\MainPage.xaml line 1276
+            case 196: // MainPage.xaml line 1276
                 {
                     this.ConnectedDevicesView = global::WinRT.CastExtensions.As<global::Microsoft.UI.Xaml.Controls.ListView>(target);
                 }
                 break;
-            case 197: // FenveRia.Windows\MainPage.xaml line 1266
+            case 197: // MainPage.xaml line 1266
                 {
                     global::Microsoft.UI.Xaml.Controls.Button element197 = global::WinRT.CastExtensions.As<global::Microsoft.UI.Xaml.Controls.Button>(target);
                     ((global::Microsoft.UI.Xaml.Controls.Primitives.ButtonBase)element197).Click += this.SongPlay_Click;
                 }
                 break;
-            case 198: // FenveRia.Windows\MainPage.xaml line 1239
+            case 198: // MainPage.xaml line 1239
                 {
                     global::Microsoft.UI.Xaml.Controls.Button element198 = global::WinRT.CastExtensions.As<global::Microsoft.UI.Xaml.Controls.Button>(target);
                     ((global::Microsoft.UI.Xaml.Controls.Primitives.ButtonBase)element198).Click += this.ExpandPlayer_Click;
                 }
                 break;
-            case 206: // FenveRia.Windows\MainPage.xaml line 1242
+            case 206: // MainPage.xaml line 1242
                 {
                     global::Microsoft.UI.Xaml.Controls.Button element206 = global::WinRT.CastExtensions.As<global::Microsoft.UI.Xaml.Controls.Button>(target);
                     ((global::Microsoft.UI.Xaml.Controls.Primitives.ButtonBase)element206).Click += this.SongPlay_Click;
                 }
                 break;
-            case 207: // FenveRia.Windows\MainPage.xaml line 1203
+            case 207: // MainPage.xaml line 1203
                 {
                     global::Microsoft.UI.Xaml.Controls.Button element207 = global::WinRT.CastExtensions.As<global::Microsoft.UI.Xaml.Controls.Button>(target);
                     ((global::Microsoft.UI.Xaml.Controls.Primitives.ButtonBase)element207).Click += this.SongMore_Click;
                 }
                 break;
-            case 208: // FenveRia.Windows\MainPage.xaml line 1206
+            case 208: // MainPage.xaml line 1206
                 {
                     global::Microsoft.UI.Xaml.Controls.Button element208 = global::WinRT.CastExtensions.As<global::Microsoft.UI.Xaml.Controls.Button>(target);
                     ((global::Microsoft.UI.Xaml.Controls.Primitives.ButtonBase)element208).Click += this.ExpandPlayer_Click;
                 }
                 break;
-            case 221: // FenveRia.Windows\MainPage.xaml line 1214
+            case 221: // MainPage.xaml line 1214
                 {
                     global::Microsoft.UI.Xaml.Controls.Button element221 = global::WinRT.CastExtensions.As<global::Microsoft.UI.Xaml.Controls.Button>(target);
                     ((global::Microsoft.UI.Xaml.Controls.Primitives.ButtonBase)element221).Click += this.Queue_Click;
                 }
                 break;
-            case 222: // FenveRia.Windows\MainPage.xaml line 1217
+            case 222: // MainPage.xaml line 1217
                 {
                     global::Microsoft.UI.Xaml.Controls.Button element222 = global::WinRT.CastExtensions.As<global::Microsoft.UI.Xaml.Controls.Button>(target);
                     ((global::Microsoft.UI.Xaml.Controls.Primitives.ButtonBase)element222).Click += this.CurrentSongQueue_Click;
                 }
                 break;
-            case 223: // FenveRia.Windows\MainPage.xaml line 1220
+            case 223: // MainPage.xaml line 1220
                 {
                     global::Microsoft.UI.Xaml.Controls.Button element223 = global::WinRT.CastExtensions.As<global::Microsoft.UI.Xaml.Controls.Button>(target);
                     ((global::Microsoft.UI.Xaml.Controls.Primitives.ButtonBase)element223).Click += this.Queue_Click;
                 }
                 break;
-            case 224: // FenveRia.Windows\MainPage.xaml line 1223
+            case 224: // MainPage.xaml line 1223
                 {
                     global::Microsoft.UI.Xaml.Controls.Button element224 = global::WinRT.CastExtensions.As<global::Microsoft.UI.Xaml.Controls.Button>(target);
                     ((global::Microsoft.UI.Xaml.Controls.Primitives.ButtonBase)element224).Click += this.Lyrics_Click;
                 }
                 break;
-            case 225: // FenveRia.Windows\MainPage.xaml line 1226
+            case 225: // MainPage.xaml line 1226
                 {
                     global::Microsoft.UI.Xaml.Controls.Button element225 = global::WinRT.CastExtensions.As<global::Microsoft.UI.Xaml.Controls.Button>(target);
                     ((global::Microsoft.UI.Xaml.Controls.Primitives.ButtonBase)element225).Click += this.ShareCurrentSong_Click;
                 }
                 break;
-            case 226: // FenveRia.Windows\MainPage.xaml line 1229
+            case 226: // MainPage.xaml line 1229
                 {
                     global::Microsoft.UI.Xaml.Controls.Button element226 = global::WinRT.CastExtensions.As<global::Microsoft.UI.Xaml.Controls.Button>(target);
                     ((global::Microsoft.UI.Xaml.Controls.Primitives.ButtonBase)element226).Click += this.CurrentSongLike_Click;
                 }
                 break;
-            case 227: // FenveRia.Windows\MainPage.xaml line 1209
+            case 227: // MainPage.xaml line 1209
                 {
                     global::Microsoft.UI.Xaml.Controls.Button element227 = global::WinRT.CastExtensions.As<global::Microsoft.UI.Xaml.Controls.Button>(target);
                     ((global::Microsoft.UI.Xaml.Controls.Primitives.ButtonBase)element227).Click += this.CloseNowPlayingPanel_Click;
                 }
                 break;
-            case 235: // FenveRia.Windows\MainPage.xaml line 1158
+            case 235: // MainPage.xaml line 1158
                 {
                     global::Microsoft.UI.Xaml.Controls.Button element235 = global::WinRT.CastExtensions.As<global::Microsoft.UI.Xaml.Controls.Button>(target);
                     ((global::Microsoft.UI.Xaml.Controls.Primitives.ButtonBase)element235).Click += this.ChangeAvatar_Click;
                 }
                 break;
-            case 240: // FenveRia.Windows\MainPage.xaml line 1159
+            case 240: // MainPage.xaml line 1159
                 {
                     this.ProfileDisplayBox = global::WinRT.CastExtensions.As<global::Microsoft.UI.Xaml.Controls.TextBox>(target);
                 }
                 break;
-            case 242: // FenveRia.Windows\MainPage.xaml line 1127
+            case 242: // MainPage.xaml line 1127
                 {
                     global::Microsoft.UI.Xaml.Controls.ListView element242 = global::WinRT.CastExtensions.As<global::Microsoft.UI.Xaml.Controls.ListView>(target);
                     ((global::Microsoft.UI.Xaml.Controls.ListViewBase)element242).ItemClick += this.Notification_ItemClick;
                 }
                 break;
-            case 243: // FenveRia.Windows\MainPage.xaml line 1160
+            case 243: // MainPage.xaml line 1160
                 {
                     this.ProfileEmailBox = global::WinRT.CastExtensions.As<global::Microsoft.UI.Xaml.Controls.TextBox>(target);
                 }
                 break;
-            case 244: // FenveRia.Windows\MainPage.xaml line 1161
+            case 244: // MainPage.xaml line 1161
                 {
                     global::Microsoft.UI.Xaml.Controls.Button element244 = global::WinRT.CastExtensions.As<global::Microsoft.UI.Xaml.Controls.Button>(target);
                     ((global::Microsoft.UI.Xaml.Controls.Primitives.ButtonBase)element244).Click += this.SaveProfile_Click;
                 }
                 break;
-            case 245: // FenveRia.Windows\MainPage.xaml line 1162
+            case 245: // MainPage.xaml line 1162
                 {
                     this.ProfileCurrentPasswordBox = global::WinRT.CastExtensions.As<global::Microsoft.UI.Xaml.Controls.PasswordBox>(target);
                 }
                 break;
-            case 246: // FenveRia.Windows\MainPage.xaml line 1163
+            case 246: // MainPage.xaml line 1163
                 {
                     this.ProfileNewPasswordBox = global::WinRT.CastExtensions.As<global::Microsoft.UI.Xaml.Controls.PasswordBox>(target);
                 }
                 break;
-            case 247: // FenveRia.Windows\MainPage.xaml line 1164
+            case 247: // MainPage.xaml line 1164
                 {
                     this.ProfileConfirmPasswordBox = global::WinRT.CastExtensions.As<global::Microsoft.UI.Xaml.Controls.PasswordBox>(target);
                 }
                 break;
-            case 248: // FenveRia.Windows\MainPage.xaml line 1165
+            case 248: // MainPage.xaml line 1165
                 {
                     global::Microsoft.UI.Xaml.Controls.Button element248 = global::WinRT.CastExtensions.As<global::Microsoft.UI.Xaml.Controls.Button>(target);
                     ((global::Microsoft.UI.Xaml.Controls.Primitives.ButtonBase)element248).Click += this.ChangePassword_Click;
                 }
                 break;
-            case 249: // FenveRia.Windows\MainPage.xaml line 1137
+            case 249: // MainPage.xaml line 1137
                 {
                     global::Microsoft.UI.Xaml.Controls.Button element249 = global::WinRT.CastExtensions.As<global::Microsoft.UI.Xaml.Controls.Button>(target);
                     ((global::Microsoft.UI.Xaml.Controls.Primitives.ButtonBase)element249).Click += this.MarkAllNotifications_Click;
                 }
                 break;
-            case 251: // FenveRia.Windows\MainPage.xaml line 1114
+            case 251: // MainPage.xaml line 1114
                 {
                     this.LoginIdentityBox = global::WinRT.CastExtensions.As<global::Microsoft.UI.Xaml.Controls.TextBox>(target);
                 }
                 break;
-            case 252: // FenveRia.Windows\MainPage.xaml line 1115
+            case 252: // MainPage.xaml line 1115
                 {
                     this.LoginPasswordBox = global::WinRT.CastExtensions.As<global::Microsoft.UI.Xaml.Controls.PasswordBox>(target);
                 }
                 break;
-            case 253: // FenveRia.Windows\MainPage.xaml line 1116
+            case 253: // MainPage.xaml line 1116
                 {
                     global::Microsoft.UI.Xaml.Controls.Button element253 = global::WinRT.CastExtensions.As<global::Microsoft.UI.Xaml.Controls.Button>(target);
                     ((global::Microsoft.UI.Xaml.Controls.Primitives.ButtonBase)element253).Click += this.Login_Click;
                 }
                 break;
-            case 254: // FenveRia.Windows\MainPage.xaml line 1117
+            case 254: // MainPage.xaml line 1117
                 {
                     global::Microsoft.UI.Xaml.Controls.Button element254 = global::WinRT.CastExtensions.As<global::Microsoft.UI.Xaml.Controls.Button>(target);
                     ((global::Microsoft.UI.Xaml.Controls.Primitives.ButtonBase)element254).Click += this.ShowRegister_Click;
                 }
                 break;
-            case 255: // FenveRia.Windows\MainPage.xaml line 1102
+            case 255: // MainPage.xaml line 1102
                 {
                     this.RegisterDisplayBox = global::WinRT.CastExtensions.As<global::Microsoft.UI.Xaml.Controls.TextBox>(target);
                 }
                 break;
-            case 256: // FenveRia.Windows\MainPage.xaml line 1103
+            case 256: // MainPage.xaml line 1103
                 {
                     this.RegisterUsernameBox = global::WinRT.CastExtensions.As<global::Microsoft.UI.Xaml.Controls.TextBox>(target);
                 }
                 break;
-            case 257: // FenveRia.Windows\MainPage.xaml line 1104
+            case 257: // MainPage.xaml line 1104
                 {
                     this.RegisterEmailBox = global::WinRT.CastExtensions.As<global::Microsoft.UI.Xaml.Controls.TextBox>(target);
                 }
                 break;
-            case 258: // FenveRia.Windows\MainPage.xaml line 1105
+            case 258: // MainPage.xaml line 1105
                 {
                     this.RegisterPasswordBox = global::WinRT.CastExtensions.As<global::Microsoft.UI.Xaml.Controls.PasswordBox>(target);
                 }
                 break;
-            case 259: // FenveRia.Windows\MainPage.xaml line 1106
+            case 259: // MainPage.xaml line 1106
                 {
                     global::Microsoft.UI.Xaml.Controls.Button element259 = global::WinRT.CastExtensions.As<global::Microsoft.UI.Xaml.Controls.Button>(target);
                     ((global::Microsoft.UI.Xaml.Controls.Primitives.ButtonBase)element259).Click += this.Register_Click;
                 }
                 break;
-            case 260: // FenveRia.Windows\MainPage.xaml line 1107
+            case 260: // MainPage.xaml line 1107
                 {
                     global::Microsoft.UI.Xaml.Controls.Button element260 = global::WinRT.CastExtensions.As<global::Microsoft.UI.Xaml.Controls.Button>(target);
                     ((global::Microsoft.UI.Xaml.Controls.Primitives.ButtonBase)element260).Click += this.ShowLogin_Click;
                 }
                 break;
-            case 261: // FenveRia.Windows\MainPage.xaml line 1108
+            case 261: // MainPage.xaml line 1108
                 {
                     global::Microsoft.UI.Xaml.Controls.Button element261 = global::WinRT.CastExtensions.As<global::Microsoft.UI.Xaml.Controls.Button>(target);
                     ((global::Microsoft.UI.Xaml.Controls.Primitives.ButtonBase)element261).Click += this.GoogleLogin_Click;
                 }
                 break;
-            case 262: // FenveRia.Windows\MainPage.xaml line 1068
+            case 262: // MainPage.xaml line 1068
                 {
                     this.SettingsSearchBox = global::WinRT.CastExtensions.As<global::Microsoft.UI.Xaml.Controls.TextBox>(target);
                     ((global::Microsoft.UI.Xaml.Controls.TextBox)this.SettingsSearchBox).TextChanged += this.SettingsSearch_TextChanged;
                 }
                 break;
-            case 263: // FenveRia.Windows\MainPage.xaml line 1070
+            case 263: // MainPage.xaml line 1070
                 {
                     this.SettingsRowsPanel = global::WinRT.CastExtensions.As<global::Microsoft.UI.Xaml.Controls.StackPanel>(target);
                 }
                 break;
-            case 264: // FenveRia.Windows\MainPage.xaml line 1090
+            case 264: // MainPage.xaml line 1090
                 {
                     this.SettingsEmptyText = global::WinRT.CastExtensions.As<global::Microsoft.UI.Xaml.Controls.TextBlock>(target);
                 }
                 break;
-            case 265: // FenveRia.Windows\MainPage.xaml line 1093
+            case 265: // MainPage.xaml line 1093
                 {
                     global::Microsoft.UI.Xaml.Controls.Button element265 = global::WinRT.CastExtensions.As<global::Microsoft.UI.Xaml.Controls.Button>(target);
                     ((global::Microsoft.UI.Xaml.Controls.Primitives.ButtonBase)element265).Click += this.SaveSettings_Click;
                 }
                 break;
-            case 266: // FenveRia.Windows\MainPage.xaml line 1094
+            case 266: // MainPage.xaml line 1094
                 {
                     global::Microsoft.UI.Xaml.Controls.Button element266 = global::WinRT.CastExtensions.As<global::Microsoft.UI.Xaml.Controls.Button>(target);
                     ((global::Microsoft.UI.Xaml.Controls.Primitives.ButtonBase)element266).Click += this.ManualUpdate_Click;
                 }
                 break;
-            case 267: // FenveRia.Windows\MainPage.xaml line 1095
+            case 267: // MainPage.xaml line 1095
                 {
                     global::Microsoft.UI.Xaml.Controls.Button element267 = global::WinRT.CastExtensions.As<global::Microsoft.UI.Xaml.Controls.Button>(target);
                     ((global::Microsoft.UI.Xaml.Controls.Primitives.ButtonBase)element267).Click += this.Profile_Click;
                 }
                 break;
-            case 268: // FenveRia.Windows\MainPage.xaml line 1071
+            case 268: // MainPage.xaml line 1071
                 {
                     this.AudioQualityCombo = global::WinRT.CastExtensions.As<global::Microsoft.UI.Xaml.Controls.ComboBox>(target);
                 }
                 break;
-            case 269: // FenveRia.Windows\MainPage.xaml line 1076
+            case 269: // MainPage.xaml line 1076
                 {
                     this.LanguageCombo = global::WinRT.CastExtensions.As<global::Microsoft.UI.Xaml.Controls.ComboBox>(target);
                 }
                 break;
-            case 270: // FenveRia.Windows\MainPage.xaml line 1080
+            case 270: // MainPage.xaml line 1080
                 {
                     this.ReduceMotionToggle = global::WinRT.CastExtensions.As<global::Microsoft.UI.Xaml.Controls.ToggleSwitch>(target);
                 }
                 break;
-            case 271: // FenveRia.Windows\MainPage.xaml line 1081
+            case 271: // MainPage.xaml line 1081
                 {
                     this.CompactLibraryToggle = global::WinRT.CastExtensions.As<global::Microsoft.UI.Xaml.Controls.ToggleSwitch>(target);
                 }
                 break;
-            case 272: // FenveRia.Windows\MainPage.xaml line 1082
+            case 272: // MainPage.xaml line 1082
                 {
                     this.NowPlayingToggle = global::WinRT.CastExtensions.As<global::Microsoft.UI.Xaml.Controls.ToggleSwitch>(target);
                 }
                 break;
-            case 273: // FenveRia.Windows\MainPage.xaml line 1083
+            case 273: // MainPage.xaml line 1083
                 {
                     this.AlbumAutoplayCombo = global::WinRT.CastExtensions.As<global::Microsoft.UI.Xaml.Controls.ComboBox>(target);
                 }
                 break;
-            case 274: // FenveRia.Windows\MainPage.xaml line 1088
+            case 274: // MainPage.xaml line 1088
                 {
                     this.AutoplayNextToggle = global::WinRT.CastExtensions.As<global::Microsoft.UI.Xaml.Controls.ToggleSwitch>(target);
                 }
                 break;
-            case 276: // FenveRia.Windows\MainPage.xaml line 1043
+            case 276: // MainPage.xaml line 1043
                 {
                     this.LibraryFilterBox = global::WinRT.CastExtensions.As<global::Microsoft.UI.Xaml.Controls.TextBox>(target);
                     ((global::Microsoft.UI.Xaml.Controls.TextBox)this.LibraryFilterBox).TextChanged += this.LibraryFilter_TextChanged;
                 }
                 break;
-            case 280: // FenveRia.Windows\MainPage.xaml line 1056
+            case 280: // MainPage.xaml line 1056
                 {
                     global::Microsoft.UI.Xaml.Controls.ListView element280 = global::WinRT.CastExtensions.As<global::Microsoft.UI.Xaml.Controls.ListView>(target);
                     ((global::Microsoft.UI.Xaml.Controls.ListViewBase)element280).ItemClick += this.SongOpen_ItemClick;
                 }
                 break;
-            case 281: // FenveRia.Windows\MainPage.xaml line 1052
+            case 281: // MainPage.xaml line 1052
                 {
                     global::Microsoft.UI.Xaml.Controls.ListView element281 = global::WinRT.CastExtensions.As<global::Microsoft.UI.Xaml.Controls.ListView>(target);
                     ((global::Microsoft.UI.Xaml.Controls.ListViewBase)element281).ItemClick += this.SongOpen_ItemClick;
                 }
                 break;
-            case 282: // FenveRia.Windows\MainPage.xaml line 1060
+            case 282: // MainPage.xaml line 1060
                 {
                     global::Microsoft.UI.Xaml.Controls.GridView element282 = global::WinRT.CastExtensions.As<global::Microsoft.UI.Xaml.Controls.GridView>(target);
                     ((global::Microsoft.UI.Xaml.Controls.ListViewBase)element282).ItemClick += this.Playlist_ItemClick;
                 }
                 break;
-            case 283: // FenveRia.Windows\MainPage.xaml line 1046
+            case 283: // MainPage.xaml line 1046
                 {
                     global::Microsoft.UI.Xaml.Controls.Button element283 = global::WinRT.CastExtensions.As<global::Microsoft.UI.Xaml.Controls.Button>(target);
                     ((global::Microsoft.UI.Xaml.Controls.Primitives.ButtonBase)element283).Click += this.LibraryPlaylists_Click;
                 }
                 break;
-            case 284: // FenveRia.Windows\MainPage.xaml line 1047
+            case 284: // MainPage.xaml line 1047
                 {
                     global::Microsoft.UI.Xaml.Controls.Button element284 = global::WinRT.CastExtensions.As<global::Microsoft.UI.Xaml.Controls.Button>(target);
                     ((global::Microsoft.UI.Xaml.Controls.Primitives.ButtonBase)element284).Click += this.LikedNav_Click;
                 }
                 break;
-            case 285: // FenveRia.Windows\MainPage.xaml line 1048
+            case 285: // MainPage.xaml line 1048
                 {
                     global::Microsoft.UI.Xaml.Controls.Button element285 = global::WinRT.CastExtensions.As<global::Microsoft.UI.Xaml.Controls.Button>(target);
                     ((global::Microsoft.UI.Xaml.Controls.Primitives.ButtonBase)element285).Click += this.RecentLibrary_Click;
                 }
                 break;
-            case 286: // FenveRia.Windows\MainPage.xaml line 1049
+            case 286: // MainPage.xaml line 1049
                 {
                     global::Microsoft.UI.Xaml.Controls.Button element286 = global::WinRT.CastExtensions.As<global::Microsoft.UI.Xaml.Controls.Button>(target);
                     ((global::Microsoft.UI.Xaml.Controls.Primitives.ButtonBase)element286).Click += this.CreatePlaylist_Click;
                 }
                 break;
-            case 287: // FenveRia.Windows\MainPage.xaml line 854
+            case 287: // MainPage.xaml line 854
                 {
                     this.CollectionScroll = global::WinRT.CastExtensions.As<global::Microsoft.UI.Xaml.Controls.ScrollViewer>(target);
                     ((global::Microsoft.UI.Xaml.Controls.ScrollViewer)this.CollectionScroll).ViewChanged += this.CollectionScroll_ViewChanged;
                     ((global::Microsoft.UI.Xaml.FrameworkElement)this.CollectionScroll).SizeChanged += this.PageControls_SizeChanged;
                 }
                 break;
-            case 288: // FenveRia.Windows\MainPage.xaml line 1035
+            case 288: // MainPage.xaml line 1035
                 {
                     this.PageControlsDock = global::WinRT.CastExtensions.As<global::Microsoft.UI.Xaml.Controls.Grid>(target);
                 }
                 break;
-            case 289: // FenveRia.Windows\MainPage.xaml line 923
+            case 289: // MainPage.xaml line 923
                 {
                     this.PageControlsBar = global::WinRT.CastExtensions.As<global::Microsoft.UI.Xaml.Controls.Border>(target);
                 }
                 break;
-            case 290: // FenveRia.Windows\MainPage.xaml line 930
+            case 290: // MainPage.xaml line 930
                 {
                     this.PageControlsPlay = global::WinRT.CastExtensions.As<global::Microsoft.UI.Xaml.Controls.Button>(target);
                     ((global::Microsoft.UI.Xaml.Controls.Primitives.ButtonBase)this.PageControlsPlay).Click += this.PageControlsPlay_Click;
                 }
                 break;
-            case 291: // FenveRia.Windows\MainPage.xaml line 994
+            case 291: // MainPage.xaml line 994
                 {
                     global::Microsoft.UI.Xaml.Controls.ListView element291 = global::WinRT.CastExtensions.As<global::Microsoft.UI.Xaml.Controls.ListView>(target);
                     ((global::Microsoft.UI.Xaml.Controls.ListViewBase)element291).ItemClick += this.SongOpen_ItemClick;
                 }
                 break;
-            case 292: // FenveRia.Windows\MainPage.xaml line 996
+            case 292: // MainPage.xaml line 996
                 {
                     global::Microsoft.UI.Xaml.Controls.ListView element292 = global::WinRT.CastExtensions.As<global::Microsoft.UI.Xaml.Controls.ListView>(target);
                     ((global::Microsoft.UI.Xaml.Controls.ListViewBase)element292).ItemClick += this.SongOpen_ItemClick;
                 }
                 break;
-            case 296: // FenveRia.Windows\MainPage.xaml line 999
+            case 296: // MainPage.xaml line 999
                 {
                     global::Microsoft.UI.Xaml.Controls.GridView element296 = global::WinRT.CastExtensions.As<global::Microsoft.UI.Xaml.Controls.GridView>(target);
                     ((global::Microsoft.UI.Xaml.Controls.ListViewBase)element296).ItemClick += this.Album_ItemClick;
                 }
                 break;
-            case 298: // FenveRia.Windows\MainPage.xaml line 1007
+            case 298: // MainPage.xaml line 1007
                 {
                     global::Microsoft.UI.Xaml.Controls.ListView element298 = global::WinRT.CastExtensions.As<global::Microsoft.UI.Xaml.Controls.ListView>(target);
                     ((global::Microsoft.UI.Xaml.Controls.ListViewBase)element298).ItemClick += this.SongOpen_ItemClick;
                 }
                 break;
-            case 302: // FenveRia.Windows\MainPage.xaml line 1010
+            case 302: // MainPage.xaml line 1010
                 {
                     global::Microsoft.UI.Xaml.Controls.ListView element302 = global::WinRT.CastExtensions.As<global::Microsoft.UI.Xaml.Controls.ListView>(target);
                     ((global::Microsoft.UI.Xaml.Controls.ListViewBase)element302).ItemClick += this.Album_ItemClick;
                 }
                 break;
-            case 308: // FenveRia.Windows\MainPage.xaml line 1018
+            case 308: // MainPage.xaml line 1018
                 {
                     this.PlaylistAddSearchBox = global::WinRT.CastExtensions.As<global::Microsoft.UI.Xaml.Controls.TextBox>(target);
                 }
                 break;
-            case 309: // FenveRia.Windows\MainPage.xaml line 1019
+            case 309: // MainPage.xaml line 1019
                 {
                     global::Microsoft.UI.Xaml.Controls.Button element309 = global::WinRT.CastExtensions.As<global::Microsoft.UI.Xaml.Controls.Button>(target);
                     ((global::Microsoft.UI.Xaml.Controls.Primitives.ButtonBase)element309).Click += this.PlaylistAddToggle_Click;
                 }
                 break;
-            case 313: // FenveRia.Windows\MainPage.xaml line 940
+            case 313: // MainPage.xaml line 940
                 {
                     this.PageControlsTitle = global::WinRT.CastExtensions.As<global::Microsoft.UI.Xaml.Controls.TextBlock>(target);
                 }
                 break;
-            case 316: // FenveRia.Windows\MainPage.xaml line 944
+            case 316: // MainPage.xaml line 944
                 {
                     global::Microsoft.UI.Xaml.Controls.Button element316 = global::WinRT.CastExtensions.As<global::Microsoft.UI.Xaml.Controls.Button>(target);
                     ((global::Microsoft.UI.Xaml.Controls.Primitives.ButtonBase)element316).Click += this.CollectionShuffle_Click;
                 }
                 break;
-            case 317: // FenveRia.Windows\MainPage.xaml line 949
+            case 317: // MainPage.xaml line 949
                 {
                     global::Microsoft.UI.Xaml.Controls.Button element317 = global::WinRT.CastExtensions.As<global::Microsoft.UI.Xaml.Controls.Button>(target);
                     ((global::Microsoft.UI.Xaml.Controls.Primitives.ButtonBase)element317).Click += this.ShareCollection_Click;
                 }
                 break;
-            case 318: // FenveRia.Windows\MainPage.xaml line 955
+            case 318: // MainPage.xaml line 955
                 {
                     this.AlbumStoryButton = global::WinRT.CastExtensions.As<global::Microsoft.UI.Xaml.Controls.Button>(target);
                     ((global::Microsoft.UI.Xaml.Controls.Primitives.ButtonBase)this.AlbumStoryButton).Click += this.AlbumStoryButton_Click;
                 }
                 break;
-            case 319: // FenveRia.Windows\MainPage.xaml line 967
+            case 319: // MainPage.xaml line 967
                 {
                     global::Microsoft.UI.Xaml.Controls.Button element319 = global::WinRT.CastExtensions.As<global::Microsoft.UI.Xaml.Controls.Button>(target);
                     ((global::Microsoft.UI.Xaml.Controls.Primitives.ButtonBase)element319).Click += this.SongDetailLike_Click;
                 }
                 break;
-            case 320: // FenveRia.Windows\MainPage.xaml line 972
+            case 320: // MainPage.xaml line 972
                 {
                     global::Microsoft.UI.Xaml.Controls.Button element320 = global::WinRT.CastExtensions.As<global::Microsoft.UI.Xaml.Controls.Button>(target);
                     ((global::Microsoft.UI.Xaml.Controls.Primitives.ButtonBase)element320).Click += this.SongDetailAdd_Click;
                 }
                 break;
-            case 321: // FenveRia.Windows\MainPage.xaml line 977
+            case 321: // MainPage.xaml line 977
                 {
                     global::Microsoft.UI.Xaml.Controls.Button element321 = global::WinRT.CastExtensions.As<global::Microsoft.UI.Xaml.Controls.Button>(target);
                     ((global::Microsoft.UI.Xaml.Controls.Primitives.ButtonBase)element321).Click += this.SongDetailMore_Click;
                 }
                 break;
-            case 322: // FenveRia.Windows\MainPage.xaml line 982
+            case 322: // MainPage.xaml line 982
                 {
                     global::Microsoft.UI.Xaml.Controls.Button element322 = global::WinRT.CastExtensions.As<global::Microsoft.UI.Xaml.Controls.Button>(target);
                     ((global::Microsoft.UI.Xaml.Controls.Primitives.ButtonBase)element322).Click += this.SongDetailShare_Click;
                 }
                 break;
-            case 336: // FenveRia.Windows\MainPage.xaml line 857
+            case 336: // MainPage.xaml line 857
                 {
                     this.CollectionHero = global::WinRT.CastExtensions.As<global::Microsoft.UI.Xaml.Controls.Grid>(target);
                 }
                 break;
-            case 341: // FenveRia.Windows\MainPage.xaml line 895
+            case 341: // MainPage.xaml line 895
                 {
                     global::Microsoft.UI.Xaml.Controls.Button element341 = global::WinRT.CastExtensions.As<global::Microsoft.UI.Xaml.Controls.Button>(target);
                     ((global::Microsoft.UI.Xaml.Controls.Primitives.ButtonBase)element341).Click += this.ChangePlaylistCover_Click;
                 }
                 break;
-            case 347: // FenveRia.Windows\MainPage.xaml line 846
+            case 347: // MainPage.xaml line 846
                 {
                     global::Microsoft.UI.Xaml.Controls.GridView element347 = global::WinRT.CastExtensions.As<global::Microsoft.UI.Xaml.Controls.GridView>(target);
                     ((global::Microsoft.UI.Xaml.Controls.ListViewBase)element347).ItemClick += this.Playlist_ItemClick;
                 }
                 break;
-            case 348: // FenveRia.Windows\MainPage.xaml line 842
+            case 348: // MainPage.xaml line 842
                 {
                     global::Microsoft.UI.Xaml.Controls.GridView element348 = global::WinRT.CastExtensions.As<global::Microsoft.UI.Xaml.Controls.GridView>(target);
                     ((global::Microsoft.UI.Xaml.Controls.ListViewBase)element348).ItemClick += this.Artist_ItemClick;
                 }
                 break;
-            case 349: // FenveRia.Windows\MainPage.xaml line 838
+            case 349: // MainPage.xaml line 838
                 {
                     global::Microsoft.UI.Xaml.Controls.GridView element349 = global::WinRT.CastExtensions.As<global::Microsoft.UI.Xaml.Controls.GridView>(target);
                     ((global::Microsoft.UI.Xaml.Controls.ListViewBase)element349).ItemClick += this.Album_ItemClick;
                 }
                 break;
-            case 350: // FenveRia.Windows\MainPage.xaml line 834
+            case 350: // MainPage.xaml line 834
                 {
                     global::Microsoft.UI.Xaml.Controls.ListView element350 = global::WinRT.CastExtensions.As<global::Microsoft.UI.Xaml.Controls.ListView>(target);
                     ((global::Microsoft.UI.Xaml.Controls.ListViewBase)element350).ItemClick += this.SongOpen_ItemClick;
                 }
                 break;
-            case 351: // FenveRia.Windows\MainPage.xaml line 902
+            case 351: // MainPage.xaml line 902
                 {
                     this.PageControlsSlot = global::WinRT.CastExtensions.As<global::Microsoft.UI.Xaml.Controls.Grid>(target);
                     ((global::Microsoft.UI.Xaml.FrameworkElement)this.PageControlsSlot).SizeChanged += this.PageControls_SizeChanged;
                 }
                 break;
-            case 352: // FenveRia.Windows\MainPage.xaml line 903
+            case 352: // MainPage.xaml line 903
                 {
                     this.InlineCollectionActions = global::WinRT.CastExtensions.As<global::Microsoft.UI.Xaml.Controls.StackPanel>(target);
                 }
                 break;
-            case 353: // FenveRia.Windows\MainPage.xaml line 905
+            case 353: // MainPage.xaml line 905
                 {
                     global::Microsoft.UI.Xaml.Controls.Button element353 = global::WinRT.CastExtensions.As<global::Microsoft.UI.Xaml.Controls.Button>(target);
                     ((global::Microsoft.UI.Xaml.Controls.Primitives.ButtonBase)element353).Click += this.CollectionPlay_Click;
                 }
                 break;
-            case 354: // FenveRia.Windows\MainPage.xaml line 912
+            case 354: // MainPage.xaml line 912
                 {
                     global::Microsoft.UI.Xaml.Controls.Button element354 = global::WinRT.CastExtensions.As<global::Microsoft.UI.Xaml.Controls.Button>(target);
                     ((global::Microsoft.UI.Xaml.Controls.Primitives.ButtonBase)element354).Click += this.CollectionShuffle_Click;
                 }
                 break;
-            case 355: // FenveRia.Windows\MainPage.xaml line 917
+            case 355: // MainPage.xaml line 917
                 {
                     global::Microsoft.UI.Xaml.Controls.Button element355 = global::WinRT.CastExtensions.As<global::Microsoft.UI.Xaml.Controls.Button>(target);
                     ((global::Microsoft.UI.Xaml.Controls.Primitives.ButtonBase)element355).Click += this.ShareCollection_Click;
                 }
                 break;
-            case 356: // FenveRia.Windows\MainPage.xaml line 825
+            case 356: // MainPage.xaml line 825
                 {
                     global::Microsoft.UI.Xaml.Controls.Button element356 = global::WinRT.CastExtensions.As<global::Microsoft.UI.Xaml.Controls.Button>(target);
                     ((global::Microsoft.UI.Xaml.Controls.Primitives.ButtonBase)element356).Click += this.SearchFilter_Click;
                 }
                 break;
-            case 357: // FenveRia.Windows\MainPage.xaml line 826
+            case 357: // MainPage.xaml line 826
                 {
                     global::Microsoft.UI.Xaml.Controls.Button element357 = global::WinRT.CastExtensions.As<global::Microsoft.UI.Xaml.Controls.Button>(target);
                     ((global::Microsoft.UI.Xaml.Controls.Primitives.ButtonBase)element357).Click += this.SearchFilter_Click;
                 }
                 break;
-            case 358: // FenveRia.Windows\MainPage.xaml line 810
+            case 358: // MainPage.xaml line 810
                 {
                     this.RowRecentlyPlayed = global::WinRT.CastExtensions.As<global::Microsoft.UI.Xaml.Controls.StackPanel>(target);
                 }
                 break;
-            case 359: // FenveRia.Windows\MainPage.xaml line 812
+            case 359: // MainPage.xaml line 812
                 {
                     global::Microsoft.UI.Xaml.Controls.ListView element359 = global::WinRT.CastExtensions.As<global::Microsoft.UI.Xaml.Controls.ListView>(target);
                     ((global::Microsoft.UI.Xaml.Controls.ListViewBase)element359).ItemClick += this.SongOpen_ItemClick;
                 }
                 break;
-            case 360: // FenveRia.Windows\MainPage.xaml line 806
+            case 360: // MainPage.xaml line 806
                 {
                     this.ArtistHomeRail = global::WinRT.CastExtensions.As<global::Microsoft.UI.Xaml.Controls.GridView>(target);
                     ((global::Microsoft.UI.Xaml.Controls.ListViewBase)this.ArtistHomeRail).ItemClick += this.Artist_ItemClick;
                 }
                 break;
-            case 361: // FenveRia.Windows\MainPage.xaml line 827
+            case 361: // MainPage.xaml line 827
                 {
                     global::Microsoft.UI.Xaml.Controls.Button element361 = global::WinRT.CastExtensions.As<global::Microsoft.UI.Xaml.Controls.Button>(target);
                     ((global::Microsoft.UI.Xaml.Controls.Primitives.ButtonBase)element361).Click += this.SearchFilter_Click;
                 }
                 break;
-            case 362: // FenveRia.Windows\MainPage.xaml line 828
+            case 362: // MainPage.xaml line 828
                 {
                     global::Microsoft.UI.Xaml.Controls.Button element362 = global::WinRT.CastExtensions.As<global::Microsoft.UI.Xaml.Controls.Button>(target);
                     ((global::Microsoft.UI.Xaml.Controls.Primitives.ButtonBase)element362).Click += this.SearchFilter_Click;
                 }
                 break;
-            case 363: // FenveRia.Windows\MainPage.xaml line 829
+            case 363: // MainPage.xaml line 829
                 {
                     global::Microsoft.UI.Xaml.Controls.Button element363 = global::WinRT.CastExtensions.As<global::Microsoft.UI.Xaml.Controls.Button>(target);
                     ((global::Microsoft.UI.Xaml.Controls.Primitives.ButtonBase)element363).Click += this.SearchFilter_Click;
                 }
                 break;
-            case 364: // FenveRia.Windows\MainPage.xaml line 790
+            case 364: // MainPage.xaml line 790
                 {
                     this.AlbumHomeRail = global::WinRT.CastExtensions.As<global::Microsoft.UI.Xaml.Controls.GridView>(target);
                     ((global::Microsoft.UI.Xaml.Controls.ListViewBase)this.AlbumHomeRail).ItemClick += this.Album_ItemClick;
                 }
                 break;
-            case 365: // FenveRia.Windows\MainPage.xaml line 830
+            case 365: // MainPage.xaml line 830
                 {
                     global::Microsoft.UI.Xaml.Controls.Button element365 = global::WinRT.CastExtensions.As<global::Microsoft.UI.Xaml.Controls.Button>(target);
                     ((global::Microsoft.UI.Xaml.Controls.Primitives.ButtonBase)element365).Click += this.SearchFilter_Click;
                 }
                 break;
-            case 366: // FenveRia.Windows\MainPage.xaml line 831
+            case 366: // MainPage.xaml line 831
                 {
                     global::Microsoft.UI.Xaml.Controls.Button element366 = global::WinRT.CastExtensions.As<global::Microsoft.UI.Xaml.Controls.Button>(target);
                     ((global::Microsoft.UI.Xaml.Controls.Primitives.ButtonBase)element366).Click += this.SearchFilter_Click;
                 }
                 break;
-            case 367: // FenveRia.Windows\MainPage.xaml line 816
+            case 367: // MainPage.xaml line 816
                 {
                     global::Microsoft.UI.Xaml.Controls.ListView element367 = global::WinRT.CastExtensions.As<global::Microsoft.UI.Xaml.Controls.ListView>(target);
                     ((global::Microsoft.UI.Xaml.Controls.ListViewBase)element367).ItemClick += this.SongOpen_ItemClick;
                 }
                 break;
-            case 368: // FenveRia.Windows\MainPage.xaml line 774
+            case 368: // MainPage.xaml line 774
                 {
                     this.NewReleaseHomeRail = global::WinRT.CastExtensions.As<global::Microsoft.UI.Xaml.Controls.GridView>(target);
                     ((global::Microsoft.UI.Xaml.Controls.ListViewBase)this.NewReleaseHomeRail).ItemClick += this.SongOpen_ItemClick;
                 }
                 break;
-            case 369: // FenveRia.Windows\MainPage.xaml line 796
+            case 369: // MainPage.xaml line 796
                 {
                     global::Microsoft.UI.Xaml.Controls.Button element369 = global::WinRT.CastExtensions.As<global::Microsoft.UI.Xaml.Controls.Button>(target);
                     ((global::Microsoft.UI.Xaml.Controls.Primitives.ButtonBase)element369).Click += this.SearchAsync;
                 }
                 break;
-            case 370: // FenveRia.Windows\MainPage.xaml line 798
+            case 370: // MainPage.xaml line 798
                 {
                     global::Microsoft.UI.Xaml.Controls.Button element370 = global::WinRT.CastExtensions.As<global::Microsoft.UI.Xaml.Controls.Button>(target);
                     ((global::Microsoft.UI.Xaml.Controls.Primitives.ButtonBase)element370).Click += this.HomeRailPrevious_Click;
                 }
                 break;
-            case 371: // FenveRia.Windows\MainPage.xaml line 801
+            case 371: // MainPage.xaml line 801
                 {
                     global::Microsoft.UI.Xaml.Controls.Button element371 = global::WinRT.CastExtensions.As<global::Microsoft.UI.Xaml.Controls.Button>(target);
                     ((global::Microsoft.UI.Xaml.Controls.Primitives.ButtonBase)element371).Click += this.HomeRailNext_Click;
                 }
                 break;
-            case 372: // FenveRia.Windows\MainPage.xaml line 758
+            case 372: // MainPage.xaml line 758
                 {
                     this.PopularHomeRail = global::WinRT.CastExtensions.As<global::Microsoft.UI.Xaml.Controls.GridView>(target);
                     ((global::Microsoft.UI.Xaml.Controls.ListViewBase)this.PopularHomeRail).ItemClick += this.SongOpen_ItemClick;
                 }
                 break;
-            case 373: // FenveRia.Windows\MainPage.xaml line 780
+            case 373: // MainPage.xaml line 780
                 {
                     global::Microsoft.UI.Xaml.Controls.Button element373 = global::WinRT.CastExtensions.As<global::Microsoft.UI.Xaml.Controls.Button>(target);
                     ((global::Microsoft.UI.Xaml.Controls.Primitives.ButtonBase)element373).Click += this.SearchAsync;
                 }
                 break;
-            case 374: // FenveRia.Windows\MainPage.xaml line 782
+            case 374: // MainPage.xaml line 782
                 {
                     global::Microsoft.UI.Xaml.Controls.Button element374 = global::WinRT.CastExtensions.As<global::Microsoft.UI.Xaml.Controls.Button>(target);
                     ((global::Microsoft.UI.Xaml.Controls.Primitives.ButtonBase)element374).Click += this.HomeRailPrevious_Click;
                 }
                 break;
-            case 375: // FenveRia.Windows\MainPage.xaml line 785
+            case 375: // MainPage.xaml line 785
                 {
                     global::Microsoft.UI.Xaml.Controls.Button element375 = global::WinRT.CastExtensions.As<global::Microsoft.UI.Xaml.Controls.Button>(target);
                     ((global::Microsoft.UI.Xaml.Controls.Primitives.ButtonBase)element375).Click += this.HomeRailNext_Click;
                 }
                 break;
-            case 376: // FenveRia.Windows\MainPage.xaml line 743
+            case 376: // MainPage.xaml line 743
                 {
                     global::Microsoft.UI.Xaml.Controls.GridView element376 = global::WinRT.CastExtensions.As<global::Microsoft.UI.Xaml.Controls.GridView>(target);
                     ((global::Microsoft.UI.Xaml.Controls.ListViewBase)element376).ItemClick += this.SongOpen_ItemClick;
                 }
                 break;
-            case 378: // FenveRia.Windows\MainPage.xaml line 764
+            case 378: // MainPage.xaml line 764
                 {
                     global::Microsoft.UI.Xaml.Controls.Button element378 = global::WinRT.CastExtensions.As<global::Microsoft.UI.Xaml.Controls.Button>(target);
                     ((global::Microsoft.UI.Xaml.Controls.Primitives.ButtonBase)element378).Click += this.SearchAsync;
                 }
                 break;
-            case 379: // FenveRia.Windows\MainPage.xaml line 766
+            case 379: // MainPage.xaml line 766
                 {
                     global::Microsoft.UI.Xaml.Controls.Button element379 = global::WinRT.CastExtensions.As<global::Microsoft.UI.Xaml.Controls.Button>(target);
                     ((global::Microsoft.UI.Xaml.Controls.Primitives.ButtonBase)element379).Click += this.HomeRailPrevious_Click;
                 }
                 break;
-            case 385: // FenveRia.Windows\MainPage.xaml line 769
+            case 385: // MainPage.xaml line 769
                 {
                     global::Microsoft.UI.Xaml.Controls.Button element385 = global::WinRT.CastExtensions.As<global::Microsoft.UI.Xaml.Controls.Button>(target);
                     ((global::Microsoft.UI.Xaml.Controls.Primitives.ButtonBase)element385).Click += this.HomeRailNext_Click;
                 }
                 break;
-            case 387: // FenveRia.Windows\MainPage.xaml line 748
+            case 387: // MainPage.xaml line 748
                 {
                     global::Microsoft.UI.Xaml.Controls.Button element387 = global::WinRT.CastExtensions.As<global::Microsoft.UI.Xaml.Controls.Button>(target);
                     ((global::Microsoft.UI.Xaml.Controls.Primitives.ButtonBase)element387).Click += this.SearchAsync;
                 }
                 break;
-            case 388: // FenveRia.Windows\MainPage.xaml line 750
+            case 388: // MainPage.xaml line 750
                 {
                     global::Microsoft.UI.Xaml.Controls.Button element388 = global::WinRT.CastExtensions.As<global::Microsoft.UI.Xaml.Controls.Button>(target);
                     ((global::Microsoft.UI.Xaml.Controls.Primitives.ButtonBase)element388).Click += this.HomeRailPrevious_Click;
                 }
                 break;
-            case 392: // FenveRia.Windows\MainPage.xaml line 753
+            case 392: // MainPage.xaml line 753
                 {
                     global::Microsoft.UI.Xaml.Controls.Button element392 = global::WinRT.CastExtensions.As<global::Microsoft.UI.Xaml.Controls.Button>(target);
                     ((global::Microsoft.UI.Xaml.Controls.Primitives.ButtonBase)element392).Click += this.HomeRailNext_Click;
                 }
                 break;
-            case 393: // FenveRia.Windows\MainPage.xaml line 738
+            case 393: // MainPage.xaml line 738
                 {
                     global::Microsoft.UI.Xaml.Controls.Button element393 = global::WinRT.CastExtensions.As<global::Microsoft.UI.Xaml.Controls.Button>(target);
                     ((global::Microsoft.UI.Xaml.Controls.Primitives.ButtonBase)element393).Click += this.HeroPlay_Click;
                 }
                 break;
-            case 394: // FenveRia.Windows\MainPage.xaml line 739
+            case 394: // MainPage.xaml line 739
                 {
                     global::Microsoft.UI.Xaml.Controls.Button element394 = global::WinRT.CastExtensions.As<global::Microsoft.UI.Xaml.Controls.Button>(target);
                     ((global::Microsoft.UI.Xaml.Controls.Primitives.ButtonBase)element394).Click += this.AllSongsNav_Click;
                 }
                 break;
-            case 395: // FenveRia.Windows\MainPage.xaml line 720
+            case 395: // MainPage.xaml line 720
                 {
                     global::Microsoft.UI.Xaml.Controls.Button element395 = global::WinRT.CastExtensions.As<global::Microsoft.UI.Xaml.Controls.Button>(target);
                     ((global::Microsoft.UI.Xaml.Controls.Primitives.ButtonBase)element395).Click += this.Profile_Click;
                 }
                 break;
-            case 396: // FenveRia.Windows\MainPage.xaml line 721
+            case 396: // MainPage.xaml line 721
                 {
                     global::Microsoft.UI.Xaml.Controls.Button element396 = global::WinRT.CastExtensions.As<global::Microsoft.UI.Xaml.Controls.Button>(target);
                     ((global::Microsoft.UI.Xaml.Controls.Primitives.ButtonBase)element396).Click += this.DismissError_Click;
                 }
                 break;
-            case 397: // FenveRia.Windows\MainPage.xaml line 673
+            case 397: // MainPage.xaml line 673
                 {
                     global::Microsoft.UI.Xaml.Controls.ListView element397 = global::WinRT.CastExtensions.As<global::Microsoft.UI.Xaml.Controls.ListView>(target);
                     ((global::Microsoft.UI.Xaml.Controls.ListViewBase)element397).ItemClick += this.Playlist_ItemClick;
                 }
                 break;
-            case 398: // FenveRia.Windows\MainPage.xaml line 706
+            case 398: // MainPage.xaml line 706
                 {
                     global::Microsoft.UI.Xaml.Controls.Button element398 = global::WinRT.CastExtensions.As<global::Microsoft.UI.Xaml.Controls.Button>(target);
                     ((global::Microsoft.UI.Xaml.Controls.Primitives.ButtonBase)element398).Click += this.DismissStatus_Click;
                 }
                 break;
-            case 399: // FenveRia.Windows\MainPage.xaml line 681
+            case 399: // MainPage.xaml line 681
                 {
                     global::Microsoft.UI.Xaml.Controls.Button element399 = global::WinRT.CastExtensions.As<global::Microsoft.UI.Xaml.Controls.Button>(target);
                     ((global::Microsoft.UI.Xaml.Controls.Primitives.ButtonBase)element399).Click += this.CreatePlaylist_Click;
                 }
                 break;
-            case 400: // FenveRia.Windows\MainPage.xaml line 665
+            case 400: // MainPage.xaml line 665
                 {
                     global::Microsoft.UI.Xaml.Controls.Button element400 = global::WinRT.CastExtensions.As<global::Microsoft.UI.Xaml.Controls.Button>(target);
                     ((global::Microsoft.UI.Xaml.Controls.Primitives.ButtonBase)element400).Click += this.HomeNav_Click;
                 }
                 break;
-            case 401: // FenveRia.Windows\MainPage.xaml line 666
+            case 401: // MainPage.xaml line 666
                 {
                     global::Microsoft.UI.Xaml.Controls.Button element401 = global::WinRT.CastExtensions.As<global::Microsoft.UI.Xaml.Controls.Button>(target);
                     ((global::Microsoft.UI.Xaml.Controls.Primitives.ButtonBase)element401).Click += this.AllSongsNav_Click;
                 }
                 break;
-            case 402: // FenveRia.Windows\MainPage.xaml line 667
+            case 402: // MainPage.xaml line 667
                 {
                     global::Microsoft.UI.Xaml.Controls.Button element402 = global::WinRT.CastExtensions.As<global::Microsoft.UI.Xaml.Controls.Button>(target);
                     ((global::Microsoft.UI.Xaml.Controls.Primitives.ButtonBase)element402).Click += this.NavSearch_Click;
                 }
                 break;
-            case 403: // FenveRia.Windows\MainPage.xaml line 668
+            case 403: // MainPage.xaml line 668
                 {
                     global::Microsoft.UI.Xaml.Controls.Button element403 = global::WinRT.CastExtensions.As<global::Microsoft.UI.Xaml.Controls.Button>(target);
                     ((global::Microsoft.UI.Xaml.Controls.Primitives.ButtonBase)element403).Click += this.LibraryNav_Click;
                 }
                 break;
-            case 404: // FenveRia.Windows\MainPage.xaml line 669
+            case 404: // MainPage.xaml line 669
                 {
                     global::Microsoft.UI.Xaml.Controls.Button element404 = global::WinRT.CastExtensions.As<global::Microsoft.UI.Xaml.Controls.Button>(target);
                     ((global::Microsoft.UI.Xaml.Controls.Primitives.ButtonBase)element404).Click += this.LikedNav_Click;
                 }
                 break;
-            case 405: // FenveRia.Windows\MainPage.xaml line 670
+            case 405: // MainPage.xaml line 670
                 {
                     this.PlaylistNavigationButton = global::WinRT.CastExtensions.As<global::Microsoft.UI.Xaml.Controls.Primitives.ToggleButton>(target);
                     ((global::Microsoft.UI.Xaml.Controls.Primitives.ButtonBase)this.PlaylistNavigationButton).Click += this.LibraryPlaylists_Click;
                 }
                 break;
-            case 406: // FenveRia.Windows\MainPage.xaml line 584
+            case 406: // MainPage.xaml line 584
                 {
                     global::Microsoft.UI.Xaml.Controls.Button element406 = global::WinRT.CastExtensions.As<global::Microsoft.UI.Xaml.Controls.Button>(target);
                     ((global::Microsoft.UI.Xaml.Controls.Primitives.ButtonBase)element406).Click += this.HomeNav_Click;
                 }
                 break;
-            case 407: // FenveRia.Windows\MainPage.xaml line 631
+            case 407: // MainPage.xaml line 631
                 {
                     global::Microsoft.UI.Xaml.Controls.Button element407 = global::WinRT.CastExtensions.As<global::Microsoft.UI.Xaml.Controls.Button>(target);
                     ((global::Microsoft.UI.Xaml.Controls.Primitives.ButtonBase)element407).Click += this.Connect_Click;
                 }
                 break;
-            case 408: // FenveRia.Windows\MainPage.xaml line 634
+            case 408: // MainPage.xaml line 634
                 {
                     global::Microsoft.UI.Xaml.Controls.Button element408 = global::WinRT.CastExtensions.As<global::Microsoft.UI.Xaml.Controls.Button>(target);
                     ((global::Microsoft.UI.Xaml.Controls.Primitives.ButtonBase)element408).Click += this.Jam_Click;
                 }
                 break;
-            case 409: // FenveRia.Windows\MainPage.xaml line 637
+            case 409: // MainPage.xaml line 637
                 {
                     global::Microsoft.UI.Xaml.Controls.Button element409 = global::WinRT.CastExtensions.As<global::Microsoft.UI.Xaml.Controls.Button>(target);
                     ((global::Microsoft.UI.Xaml.Controls.Primitives.ButtonBase)element409).Click += this.ToggleNowPlayingPanel_Click;
                 }
                 break;
-            case 410: // FenveRia.Windows\MainPage.xaml line 640
+            case 410: // MainPage.xaml line 640
                 {
                     global::Microsoft.UI.Xaml.Controls.Button element410 = global::WinRT.CastExtensions.As<global::Microsoft.UI.Xaml.Controls.Button>(target);
                     ((global::Microsoft.UI.Xaml.Controls.Primitives.ButtonBase)element410).Click += this.Notifications_Click;
                 }
                 break;
-            case 415: // FenveRia.Windows\MainPage.xaml line 644
+            case 415: // MainPage.xaml line 644
                 {
                     global::Microsoft.UI.Xaml.Controls.Button element415 = global::WinRT.CastExtensions.As<global::Microsoft.UI.Xaml.Controls.Button>(target);
                     ((global::Microsoft.UI.Xaml.Controls.Primitives.ButtonBase)element415).Click += this.Profile_Click;
                 }
                 break;
-            case 416: // FenveRia.Windows\MainPage.xaml line 611
+            case 416: // MainPage.xaml line 611
                 {
                     this.SearchBox = global::WinRT.CastExtensions.As<global::Microsoft.UI.Xaml.Controls.TextBox>(target);
                     ((global::Microsoft.UI.Xaml.Controls.TextBox)this.SearchBox).TextChanged += this.SearchBox_TextChanged;
@@ -1390,84 +1390,84 @@ namespace PelveLix
                     ((global::Microsoft.UI.Xaml.UIElement)this.SearchBox).KeyDown += this.SearchBox_KeyDown;
                 }
                 break;
-            case 417: // FenveRia.Windows\MainPage.xaml line 597
+            case 417: // MainPage.xaml line 597
                 {
                     global::Microsoft.UI.Xaml.Controls.Button element417 = global::WinRT.CastExtensions.As<global::Microsoft.UI.Xaml.Controls.Button>(target);
                     ((global::Microsoft.UI.Xaml.Controls.Primitives.ButtonBase)element417).Click += this.HomeNav_Click;
                 }
                 break;
-            case 418: // FenveRia.Windows\MainPage.xaml line 600
+            case 418: // MainPage.xaml line 600
                 {
                     this.SearchShell = global::WinRT.CastExtensions.As<global::Microsoft.UI.Xaml.Controls.Border>(target);
                     ((global::Microsoft.UI.Xaml.FrameworkElement)this.SearchShell).SizeChanged += this.SearchShell_SizeChanged;
                 }
                 break;
-            case 419: // FenveRia.Windows\MainPage.xaml line 616
+            case 419: // MainPage.xaml line 616
                 {
                     this.SearchPlaceholder = global::WinRT.CastExtensions.As<global::Microsoft.UI.Xaml.Controls.TextBlock>(target);
                 }
                 break;
-            case 420: // FenveRia.Windows\MainPage.xaml line 619
+            case 420: // MainPage.xaml line 619
                 {
                     global::Microsoft.UI.Xaml.Controls.Button element420 = global::WinRT.CastExtensions.As<global::Microsoft.UI.Xaml.Controls.Button>(target);
                     ((global::Microsoft.UI.Xaml.Controls.Primitives.ButtonBase)element420).Click += this.SearchSubmit_Click;
                 }
                 break;
-            case 421: // FenveRia.Windows\MainPage.xaml line 623
+            case 421: // MainPage.xaml line 623
                 {
                     global::Microsoft.UI.Xaml.Controls.Button element421 = global::WinRT.CastExtensions.As<global::Microsoft.UI.Xaml.Controls.Button>(target);
                     ((global::Microsoft.UI.Xaml.Controls.Primitives.ButtonBase)element421).Click += this.AllSongsNav_Click;
                 }
                 break;
-            case 422: // FenveRia.Windows\MainPage.xaml line 589
+            case 422: // MainPage.xaml line 589
                 {
                     global::Microsoft.UI.Xaml.Controls.Button element422 = global::WinRT.CastExtensions.As<global::Microsoft.UI.Xaml.Controls.Button>(target);
                     ((global::Microsoft.UI.Xaml.Controls.Primitives.ButtonBase)element422).Click += this.Back_Click;
                 }
                 break;
-            case 423: // FenveRia.Windows\MainPage.xaml line 592
+            case 423: // MainPage.xaml line 592
                 {
                     global::Microsoft.UI.Xaml.Controls.Button element423 = global::WinRT.CastExtensions.As<global::Microsoft.UI.Xaml.Controls.Button>(target);
                     ((global::Microsoft.UI.Xaml.Controls.Primitives.ButtonBase)element423).Click += this.Forward_Click;
                 }
                 break;
-            case 424: // FenveRia.Windows\MainPage.xaml line 960
+            case 424: // MainPage.xaml line 960
                 {
                     global::Microsoft.UI.Xaml.Controls.Button element424 = global::WinRT.CastExtensions.As<global::Microsoft.UI.Xaml.Controls.Button>(target);
                     ((global::Microsoft.UI.Xaml.Controls.Primitives.ButtonBase)element424).Click += this.AddAlbumToPlaylistButton_Click;
                 }
                 break;
-            case 425: // FenveRia.Windows\MainPage.xaml line 1279
+            case 425: // MainPage.xaml line 1279
                 {
                     global::Microsoft.UI.Xaml.Controls.Button element425 = global::WinRT.CastExtensions.As<global::Microsoft.UI.Xaml.Controls.Button>(target);
                     ((global::Microsoft.UI.Xaml.Controls.Primitives.ButtonBase)element425).Click += this.Transfer_Click;
                 }
                 break;
-            case 426: // FenveRia.Windows\MainPage.xaml line 1280
+            case 426: // MainPage.xaml line 1280
                 {
                     global::Microsoft.UI.Xaml.Controls.Button element426 = global::WinRT.CastExtensions.As<global::Microsoft.UI.Xaml.Controls.Button>(target);
                     ((global::Microsoft.UI.Xaml.Controls.Primitives.ButtonBase)element426).Click += this.RemoveDeviceButton_Clicked;
                 }
                 break;
-            case 427: // FenveRia.Windows\MainPage.xaml line 1284
+            case 427: // MainPage.xaml line 1284
                 {
                     global::Microsoft.UI.Xaml.Controls.Button element427 = global::WinRT.CastExtensions.As<global::Microsoft.UI.Xaml.Controls.Button>(target);
                     ((global::Microsoft.UI.Xaml.Controls.Primitives.ButtonBase)element427).Click += this.StartJamButton_Clicked;
                 }
                 break;
-            case 428: // FenveRia.Windows\MainPage.xaml line 1285
+            case 428: // MainPage.xaml line 1285
                 {
                     global::Microsoft.UI.Xaml.Controls.Button element428 = global::WinRT.CastExtensions.As<global::Microsoft.UI.Xaml.Controls.Button>(target);
                     ((global::Microsoft.UI.Xaml.Controls.Primitives.ButtonBase)element428).Click += this.JoinJamButton_Clicked;
                 }
                 break;
-            case 429: // FenveRia.Windows\MainPage.xaml line 1286
+            case 429: // MainPage.xaml line 1286
                 {
                     global::Microsoft.UI.Xaml.Controls.Button element429 = global::WinRT.CastExtensions.As<global::Microsoft.UI.Xaml.Controls.Button>(target);
                     ((global::Microsoft.UI.Xaml.Controls.Primitives.ButtonBase)element429).Click += this.ShowJamInviteButton_Clicked;
                 }
                 break;
-            case 430: // FenveRia.Windows\MainPage.xaml line 1287
+            case 430: // MainPage.xaml line 1287
                 {
                     global::Microsoft.UI.Xaml.Controls.Button element430 = global::WinRT.CastExtensions.As<global::Microsoft.UI.Xaml.Controls.Button>(target);
                     ((global::Microsoft.UI.Xaml.Controls.Primitives.ButtonBase)element430).Click += this.ShowJamPlaybackQueueAsync;
@@ -1489,7 +1489,7 @@ namespace PelveLix
             global::Microsoft.UI.Xaml.Markup.IComponentConnector returnValue = null;
             switch(connectionId)
             {
-            case 1: // FenveRia.Windows\MainPage.xaml line 1
+            case 1: // MainPage.xaml line 1
                 {
                     global::Microsoft.UI.Xaml.Controls.Page element1 = global::WinRT.CastExtensions.As<global::Microsoft.UI.Xaml.Controls.Page>(target);
                     MainPage_obj1_Bindings bindings = new MainPage_obj1_Bindings();
@@ -1500,7 +1500,7 @@ namespace PelveLix
                     element1.Loading += bindings.Loading;
                 }
                 break;
-            case 17: // FenveRia.Windows\MainPage.xaml line 62
+            case 17: // MainPage.xaml line 62
                 {
                     global::Microsoft.UI.Xaml.Controls.Border element17 = global::WinRT.CastExtensions.As<global::Microsoft.UI.Xaml.Controls.Border>(target);
                     MainPage_obj17_Bindings bindings = new MainPage_obj17_Bindings();
@@ -1512,7 +1512,7 @@ namespace PelveLix
                     global::Microsoft.UI.Xaml.Markup.XamlBindingHelper.SetDataTemplateComponent(element17, bindings);
                 }
                 break;
-            case 24: // FenveRia.Windows\MainPage.xaml line 95
+            case 24: // MainPage.xaml line 95
                 {
                     global::Microsoft.UI.Xaml.Controls.Grid element24 = global::WinRT.CastExtensions.As<global::Microsoft.UI.Xaml.Controls.Grid>(target);
                     MainPage_obj24_Bindings bindings = new MainPage_obj24_Bindings();
@@ -1524,7 +1524,7 @@ namespace PelveLix
                     global::Microsoft.UI.Xaml.Markup.XamlBindingHelper.SetDataTemplateComponent(element24, bindings);
                 }
                 break;
-            case 29: // FenveRia.Windows\MainPage.xaml line 113
+            case 29: // MainPage.xaml line 113
                 {
                     global::Microsoft.UI.Xaml.Controls.Border element29 = global::WinRT.CastExtensions.As<global::Microsoft.UI.Xaml.Controls.Border>(target);
                     MainPage_obj29_Bindings bindings = new MainPage_obj29_Bindings();
@@ -1536,7 +1536,7 @@ namespace PelveLix
                     global::Microsoft.UI.Xaml.Markup.XamlBindingHelper.SetDataTemplateComponent(element29, bindings);
                 }
                 break;
-            case 37: // FenveRia.Windows\MainPage.xaml line 146
+            case 37: // MainPage.xaml line 146
                 {
                     global::Microsoft.UI.Xaml.Controls.Border element37 = global::WinRT.CastExtensions.As<global::Microsoft.UI.Xaml.Controls.Border>(target);
                     MainPage_obj37_Bindings bindings = new MainPage_obj37_Bindings();
@@ -1548,7 +1548,7 @@ namespace PelveLix
                     global::Microsoft.UI.Xaml.Markup.XamlBindingHelper.SetDataTemplateComponent(element37, bindings);
                 }
                 break;
-            case 46: // FenveRia.Windows\MainPage.xaml line 191
+            case 46: // MainPage.xaml line 191
                 {
                     global::Microsoft.UI.Xaml.Controls.Border element46 = global::WinRT.CastExtensions.As<global::Microsoft.UI.Xaml.Controls.Border>(target);
                     MainPage_obj46_Bindings bindings = new MainPage_obj46_Bindings();
@@ -1560,7 +1560,7 @@ namespace PelveLix
                     global::Microsoft.UI.Xaml.Markup.XamlBindingHelper.SetDataTemplateComponent(element46, bindings);
                 }
                 break;
-            case 54: // FenveRia.Windows\MainPage.xaml line 295
+            case 54: // MainPage.xaml line 295
                 {
                     global::Microsoft.UI.Xaml.Controls.Grid element54 = global::WinRT.CastExtensions.As<global::Microsoft.UI.Xaml.Controls.Grid>(target);
                     MainPage_obj54_Bindings bindings = new MainPage_obj54_Bindings();
@@ -1572,7 +1572,7 @@ namespace PelveLix
                     global::Microsoft.UI.Xaml.Markup.XamlBindingHelper.SetDataTemplateComponent(element54, bindings);
                 }
                 break;
-            case 62: // FenveRia.Windows\MainPage.xaml line 341
+            case 62: // MainPage.xaml line 341
                 {
                     global::Microsoft.UI.Xaml.Controls.Grid element62 = global::WinRT.CastExtensions.As<global::Microsoft.UI.Xaml.Controls.Grid>(target);
                     MainPage_obj62_Bindings bindings = new MainPage_obj62_Bindings();
@@ -1584,7 +1584,7 @@ namespace PelveLix
                     global::Microsoft.UI.Xaml.Markup.XamlBindingHelper.SetDataTemplateComponent(element62, bindings);
                 }
                 break;
-            case 71: // FenveRia.Windows\MainPage.xaml line 399
+            case 71: // MainPage.xaml line 399
                 {
                     global::Microsoft.UI.Xaml.Controls.Grid element71 = global::WinRT.CastExtensions.As<global::Microsoft.UI.Xaml.Controls.Grid>(target);
                     MainPage_obj71_Bindings bindings = new MainPage_obj71_Bindings();
@@ -1596,7 +1596,7 @@ namespace PelveLix
                     global::Microsoft.UI.Xaml.Markup.XamlBindingHelper.SetDataTemplateComponent(element71, bindings);
                 }
                 break;
-            case 86: // FenveRia.Windows\MainPage.xaml line 454
+            case 86: // MainPage.xaml line 454
                 {
                     global::Microsoft.UI.Xaml.Controls.Grid element86 = global::WinRT.CastExtensions.As<global::Microsoft.UI.Xaml.Controls.Grid>(target);
                     MainPage_obj86_Bindings bindings = new MainPage_obj86_Bindings();
@@ -1608,7 +1608,7 @@ namespace PelveLix
                     global::Microsoft.UI.Xaml.Markup.XamlBindingHelper.SetDataTemplateComponent(element86, bindings);
                 }
                 break;
-            case 101: // FenveRia.Windows\MainPage.xaml line 512
+            case 101: // MainPage.xaml line 512
                 {
                     global::Microsoft.UI.Xaml.Controls.Grid element101 = global::WinRT.CastExtensions.As<global::Microsoft.UI.Xaml.Controls.Grid>(target);
                     MainPage_obj101_Bindings bindings = new MainPage_obj101_Bindings();
@@ -1620,7 +1620,7 @@ namespace PelveLix
                     global::Microsoft.UI.Xaml.Markup.XamlBindingHelper.SetDataTemplateComponent(element101, bindings);
                 }
                 break;
-            case 189: // FenveRia.Windows\MainPage.xaml line 1251
+            case 189: // MainPage.xaml line 1251
                 {
                     global::Microsoft.UI.Xaml.Controls.Grid element189 = global::WinRT.CastExtensions.As<global::Microsoft.UI.Xaml.Controls.Grid>(target);
                     MainPage_obj189_Bindings bindings = new MainPage_obj189_Bindings();

@@ -40,12 +40,12 @@ namespace PelveLix
         {
             switch(connectionId)
             {
-            case 2: // platform\windows\MainWindow.xaml line 13
+            case 2: // MainWindow.xaml line 13
                 {
                     this.AppTitleBar = global::WinRT.CastExtensions.As<global::Microsoft.UI.Xaml.Controls.TitleBar>(target);
                 }
                 break;
-            case 3: // platform\windows\MainWindow.xaml line 15
+            case 3: // MainWindow.xaml line 15
                 {
                     this.RootFrame = global::WinRT.CastExtensions.As<global::Microsoft.UI.Xaml.Controls.Frame>(target);
                 }
